@@ -140,7 +140,7 @@ namespace MRMFDAL
 			}
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
-            strSql.Append(" where ID=" + model.SendID + "");
+            strSql.Append(" where SendID=" + model.SendID + "");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
@@ -251,7 +251,7 @@ namespace MRMFDAL
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append("select ID,NoteContent,Accepter,AccepterPhone,CreateTime,Creater,SendState ");
+            strSql.Append("select SendID,NoteContent,Accepter,AccepterPhone,CreateTime,Creater,SendState ");
 			strSql.Append(" FROM SendList ");
 			if(strWhere.Trim()!="")
 			{

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using MRMFDB;
 using MRMFMDL;
 using System.Collections.Generic;
-namespace RALDEFEN
+namespace MRMFDAL
 {
     /// <summary>
     /// 数据访问类:BuyCancel

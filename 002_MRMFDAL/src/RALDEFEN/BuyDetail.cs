@@ -4,7 +4,7 @@ using System.Text;
 using System.Data.OleDb;
 using MRMFDB;
 using MRMFMDL;
-namespace RALDEFEN
+namespace MRMFDAL
 {
 	/// <summary>
 	/// 数据访问类:BuyDetail
