@@ -3,7 +3,7 @@
 CREATE TABLE VipInfo (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   VipCode VARCHAR(50), VipName VARCHAR(255), VipSpell VARCHAR(255), VipMobile VARCHAR(255),
-  VipBirth VARCHAR(255), BirthNote VARCHAR(255), Sex VARCHAR(255), VipNote MEMO,
+  VipBirth VARCHAR(255), BirthNote VARCHAR(255), Sex VARCHAR(255), VipNote TEXT,
   CardType VARCHAR(255), CardNum VARCHAR(255), CardName VARCHAR(255), CardPwd VARCHAR(255), KaType VARCHAR(255),
   CreateMoney MONEY, CardMoney MONEY, CardIntegral MONEY, JiFen INT,
   CardTimes MONEY, ExpenseTimes MONEY, ExpenseMoney MONEY, ExpenseCycle MONEY, LastTime DATETIME,
@@ -11,7 +11,7 @@ CREATE TABLE VipInfo (
   ShouldMoney MONEY, FactMoney MONEY, XianJinMoney MONEY, YinLianMoney MONEY, QuanMoney MONEY, QiTaMoney MONEY,
   DeductEmp VARCHAR(255), DeductName VARCHAR(255), DeductScale VARCHAR(255), Deductmoney MONEY,
   IsShow VARCHAR(255), IsEnable VARCHAR(255), IsLoss VARCHAR(255), LossTime DATETIME,
-  Remark VARCHAR(255), Pic_Client MEMO,
+  Remark VARCHAR(255), Pic_Client TEXT,
   Tuijianman1 INT, Tuijianman2 INT, Tuijianman3 INT, Tuijianman4 INT,
   Tuijianmanyi VARCHAR(255), Tuijianmaner VARCHAR(255), Tuijianmansan VARCHAR(255), Tuijianmansi VARCHAR(255),
   Tuijianmanremark VARCHAR(255), Koubeibi MONEY,
@@ -24,7 +24,7 @@ CREATE TABLE VipInfo (
 CREATE TABLE SaleMain (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   SaleNum VARCHAR(255), SgNum VARCHAR(50), VipCode VARCHAR(50), ClientName VARCHAR(255), ClientTel VARCHAR(255),
-  CardNum VARCHAR(255), Sex VARCHAR(255), ClientClass MEMO,
+  CardNum VARCHAR(255), Sex VARCHAR(255), ClientClass TEXT,
   TotalMoney MONEY, TotalShould MONEY, Rebate MONEY, TotalFact MONEY, CardPay MONEY, CashPay MONEY,
   YinLianMoney MONEY, QuanMoney MONEY, QiTaMoney MONEY, ZhiFuBaoM MONEY, WeiXinM MONEY, YinLian MONEY,
   XiaoFeiHouYE VARCHAR(255), Remark VARCHAR(255), WaiDianDaiMa VARCHAR(255), Danjuremark VARCHAR(255),
@@ -221,7 +221,7 @@ CREATE TABLE EmpInfo (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   EmpCode VARCHAR(255), EmpName VARCHAR(255), EmpSpell VARCHAR(255), EmpPwd VARCHAR(255), EmpMobile VARCHAR(255),
   EmpBirth VARCHAR(255), BirthNote VARCHAR(255), EmpAddress VARCHAR(255), EmpEntryTime DATETIME,
-  EmpLimits MEMO, EmpNote VARCHAR(255),
+  EmpLimits TEXT, EmpNote VARCHAR(255),
   CreateID VARCHAR(255), CreateName VARCHAR(255), CreateTime DATETIME
 );
 
@@ -262,7 +262,7 @@ CREATE TABLE Dianneishouzhi (
 
 CREATE TABLE SendList (
   SendID INTEGER PRIMARY KEY AUTOINCREMENT,
-  NoteContent MEMO, Accepter VARCHAR(255), AccepterPhone VARCHAR(255), CreateTime DATETIME,
+  NoteContent TEXT, Accepter VARCHAR(255), AccepterPhone VARCHAR(255), CreateTime DATETIME,
   Creater VARCHAR(255), SendState VARCHAR(255), FaSongWay VARCHAR(255), DuanXinLeiXing VARCHAR(255)
 );
 
@@ -349,12 +349,12 @@ CREATE TABLE OldYouXiang (
 
 CREATE TABLE DuanxinKeys (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  mKeys VARCHAR(255), mValues MEMO
+  mKeys VARCHAR(255), mValues TEXT
 );
 
 CREATE TABLE KuaiJieDuanXin (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  DuanXinContent MEMO
+  DuanXinContent TEXT
 );
 
 CREATE TABLE XiangMu (
@@ -364,14 +364,14 @@ CREATE TABLE XiangMu (
 
 CREATE TABLE Remind (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  RemindWay VARCHAR(255), RemindTime VARCHAR(255), RemindNote MEMO,
+  RemindWay VARCHAR(255), RemindTime VARCHAR(255), RemindNote TEXT,
   CreateName VARCHAR(255), CreateTime DATETIME
 );
 
 CREATE TABLE Zidongfaduanxin (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  Yuyuezidong VARCHAR(255), Yuyuecontent MEMO, Yuyieshijian INT,
-  Shengrizidong VARCHAR(255), Shengricontent MEMO, Shengrishijian INT
+  Yuyuezidong VARCHAR(255), Yuyuecontent TEXT, Yuyieshijian INT,
+  Shengrizidong VARCHAR(255), Shengricontent TEXT, Shengrishijian INT
 );
 
 CREATE TABLE DianBill (
@@ -415,7 +415,7 @@ CREATE TABLE H_LaiDianSendRecord (
 CREATE TABLE t_PingLun (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   CuID VARCHAR(255), CuName VARCHAR(255), CuPhone VARCHAR(255), UserID VARCHAR(255), PingTime DATETIME,
-  PingContent MEMO, Remark VARCHAR(255), XingJi VARCHAR(255)
+  PingContent TEXT, Remark VARCHAR(255), XingJi VARCHAR(255)
 );
 
 -- V_Goods_SortInfo: every goods column with its sort name.

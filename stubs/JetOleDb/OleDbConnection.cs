@@ -74,7 +74,7 @@ namespace System.Data.OleDb
             {
                 throw new OleDbException("Could not find file '" + path + "'.", null);
             }
-            SqliteConnection connection = new SqliteConnection("Data Source=" + path);
+            SqliteConnection connection = new SqliteConnection("Data Source=" + path + ";FailIfMissing=True");
             try
             {
                 connection.Open();
