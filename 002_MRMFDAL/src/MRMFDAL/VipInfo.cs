@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.Text;
 using MRMFDB;
 namespace MRMFDAL
@@ -25,6 +27,543 @@ namespace MRMFDAL
 			{
 				strSql.Append(" where "+strWhere);
 			}
+			return DbHelperOleDb.Query(strSql.ToString());
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public MRMFMDL.VipInfo GetModel(int ID)
+		{
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@ID", OleDbType.Integer, 4) };
+			parameters[0].Value = ID;
+			return GetModelBy("ID=@ID", parameters);
+		}
+
+		/// <summary>
+		/// 按卡号得到一个对象实体
+		/// </summary>
+		public MRMFMDL.VipInfo GetModel(string cardNum)
+		{
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@CardNum", OleDbType.VarChar, 255) };
+			parameters[0].Value = cardNum;
+			return GetModelBy("CardNum=@CardNum", parameters);
+		}
+
+		/// <summary>
+		/// 按手机号得到一个未退卡的会员(第二个参数只用来区别于按卡号的重载)
+		/// </summary>
+		public MRMFMDL.VipInfo GetModel(string vipMobile, int[] byMobile)
+		{
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@VipMobile", OleDbType.VarChar, 255) };
+			parameters[0].Value = vipMobile;
+			return GetModelBy("VipMobile=@VipMobile and IsLoss<>'退卡'", parameters);
+		}
+
+		/// <summary>
+		/// 按条件得到第一个对象实体
+		/// </summary>
+		private MRMFMDL.VipInfo GetModelBy(string strWhere, OleDbParameter[] parameters)
+		{
+			DataSet ds = DbHelperOleDb.Query("select top 1 * from VipInfo where " + strWhere + " order by ID", parameters);
+			if (ds.Tables[0].Rows.Count > 0)
+			{
+				return DataRowToModel(ds.Tables[0].Rows[0]);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// 按姓名或姓名首字母模糊查找未退卡的会员
+		/// </summary>
+		public List<MRMFMDL.VipInfo> GetModals4Mohusel(string nameOrSpell)
+		{
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("select * from VipInfo ");
+			strSql.Append(" where (VipName like @VipName or VipSpell like @VipSpell) and IsLoss<>'退卡'");
+			strSql.Append(" order by ID");
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@VipName", OleDbType.VarChar, 255),
+					new OleDbParameter("@VipSpell", OleDbType.VarChar, 255) };
+			parameters[0].Value = "%" + nameOrSpell + "%";
+			parameters[1].Value = "%" + nameOrSpell + "%";
+			DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
+			List<MRMFMDL.VipInfo> list = new List<MRMFMDL.VipInfo>();
+			foreach (DataRow row in ds.Tables[0].Rows)
+			{
+				list.Add(DataRowToModel(row));
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// 按卡号更新一条数据
+		/// </summary>
+		public bool UpdateByNum(MRMFMDL.VipInfo model)
+		{
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("update VipInfo set ");
+			strSql.Append("VipCode=@VipCode,VipName=@VipName,VipSpell=@VipSpell,VipMobile=@VipMobile,VipBirth=@VipBirth,BirthNote=@BirthNote,Sex=@Sex,VipNote=@VipNote,CardType=@CardType,CardName=@CardName,CardPwd=@CardPwd,KaType=@KaType,CreateMoney=@CreateMoney,CardMoney=@CardMoney,CardIntegral=@CardIntegral,JiFen=@JiFen,CardTimes=@CardTimes,ExpenseTimes=@ExpenseTimes,ExpenseMoney=@ExpenseMoney,ExpenseCycle=@ExpenseCycle,LastTime=@LastTime,CardGrant=@CardGrant,GrantExpen=@GrantExpen,TotalGrant=@TotalGrant,TotalRecharge=@TotalRecharge,ShouldMoney=@ShouldMoney,FactMoney=@FactMoney,XianJinMoney=@XianJinMoney,YinLianMoney=@YinLianMoney,QuanMoney=@QuanMoney,QiTaMoney=@QiTaMoney,DeductEmp=@DeductEmp,DeductName=@DeductName,DeductScale=@DeductScale,Deductmoney=@Deductmoney,IsShow=@IsShow,IsEnable=@IsEnable,IsLoss=@IsLoss,LossTime=@LossTime,Remark=@Remark,Pic_Client=@Pic_Client,Tuijianman1=@Tuijianman1,Tuijianman2=@Tuijianman2,Tuijianman3=@Tuijianman3,Tuijianman4=@Tuijianman4,Tuijianmanyi=@Tuijianmanyi,Tuijianmaner=@Tuijianmaner,Tuijianmansan=@Tuijianmansan,Tuijianmansi=@Tuijianmansi,Tuijianmanremark=@Tuijianmanremark,Koubeibi=@Koubeibi,TiXFS=@TiXFS,TiXTS=@TiXTS,YuJLaiD=@YuJLaiD,BeiZ=@BeiZ,QiYyxq=@QiYyxq,Daoqsj=@Daoqsj,QianK=@QianK,ZhuanS=@ZhuanS,Zidongfaduanxin=@Zidongfaduanxin,Zidongfashijian=@Zidongfashijian,Dianma=@Dianma,Dianming=@Dianming,Luming=@Luming,WaiBuKa=@WaiBuKa,CreateID=@CreateID,CreateName=@CreateName,CreateTime=@CreateTime");
+			strSql.Append(" where CardNum=@CardNum");
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@VipCode", OleDbType.VarChar, 255),
+					new OleDbParameter("@VipName", OleDbType.VarChar, 255),
+					new OleDbParameter("@VipSpell", OleDbType.VarChar, 255),
+					new OleDbParameter("@VipMobile", OleDbType.VarChar, 255),
+					new OleDbParameter("@VipBirth", OleDbType.VarChar, 255),
+					new OleDbParameter("@BirthNote", OleDbType.VarChar, 255),
+					new OleDbParameter("@Sex", OleDbType.VarChar, 255),
+					new OleDbParameter("@VipNote", OleDbType.VarChar),
+					new OleDbParameter("@CardType", OleDbType.VarChar, 255),
+					new OleDbParameter("@CardName", OleDbType.VarChar, 255),
+					new OleDbParameter("@CardPwd", OleDbType.VarChar, 255),
+					new OleDbParameter("@KaType", OleDbType.VarChar, 255),
+					new OleDbParameter("@CreateMoney", OleDbType.Decimal),
+					new OleDbParameter("@CardMoney", OleDbType.Decimal),
+					new OleDbParameter("@CardIntegral", OleDbType.Decimal),
+					new OleDbParameter("@JiFen", OleDbType.Integer, 4),
+					new OleDbParameter("@CardTimes", OleDbType.Decimal),
+					new OleDbParameter("@ExpenseTimes", OleDbType.Decimal),
+					new OleDbParameter("@ExpenseMoney", OleDbType.Decimal),
+					new OleDbParameter("@ExpenseCycle", OleDbType.Decimal),
+					new OleDbParameter("@LastTime", OleDbType.Date),
+					new OleDbParameter("@CardGrant", OleDbType.Decimal),
+					new OleDbParameter("@GrantExpen", OleDbType.Decimal),
+					new OleDbParameter("@TotalGrant", OleDbType.Decimal),
+					new OleDbParameter("@TotalRecharge", OleDbType.Decimal),
+					new OleDbParameter("@ShouldMoney", OleDbType.Decimal),
+					new OleDbParameter("@FactMoney", OleDbType.Decimal),
+					new OleDbParameter("@XianJinMoney", OleDbType.Decimal),
+					new OleDbParameter("@YinLianMoney", OleDbType.Decimal),
+					new OleDbParameter("@QuanMoney", OleDbType.Decimal),
+					new OleDbParameter("@QiTaMoney", OleDbType.Decimal),
+					new OleDbParameter("@DeductEmp", OleDbType.VarChar, 255),
+					new OleDbParameter("@DeductName", OleDbType.VarChar, 255),
+					new OleDbParameter("@DeductScale", OleDbType.VarChar, 255),
+					new OleDbParameter("@Deductmoney", OleDbType.Decimal),
+					new OleDbParameter("@IsShow", OleDbType.VarChar, 255),
+					new OleDbParameter("@IsEnable", OleDbType.VarChar, 255),
+					new OleDbParameter("@IsLoss", OleDbType.VarChar, 255),
+					new OleDbParameter("@LossTime", OleDbType.Date),
+					new OleDbParameter("@Remark", OleDbType.VarChar, 255),
+					new OleDbParameter("@Pic_Client", OleDbType.VarChar),
+					new OleDbParameter("@Tuijianman1", OleDbType.Integer, 4),
+					new OleDbParameter("@Tuijianman2", OleDbType.Integer, 4),
+					new OleDbParameter("@Tuijianman3", OleDbType.Integer, 4),
+					new OleDbParameter("@Tuijianman4", OleDbType.Integer, 4),
+					new OleDbParameter("@Tuijianmanyi", OleDbType.VarChar, 255),
+					new OleDbParameter("@Tuijianmaner", OleDbType.VarChar, 255),
+					new OleDbParameter("@Tuijianmansan", OleDbType.VarChar, 255),
+					new OleDbParameter("@Tuijianmansi", OleDbType.VarChar, 255),
+					new OleDbParameter("@Tuijianmanremark", OleDbType.VarChar, 255),
+					new OleDbParameter("@Koubeibi", OleDbType.Decimal),
+					new OleDbParameter("@TiXFS", OleDbType.Integer, 4),
+					new OleDbParameter("@TiXTS", OleDbType.Integer, 4),
+					new OleDbParameter("@YuJLaiD", OleDbType.Date),
+					new OleDbParameter("@BeiZ", OleDbType.VarChar, 255),
+					new OleDbParameter("@QiYyxq", OleDbType.Integer, 4),
+					new OleDbParameter("@Daoqsj", OleDbType.Date),
+					new OleDbParameter("@QianK", OleDbType.Decimal),
+					new OleDbParameter("@ZhuanS", OleDbType.VarChar, 255),
+					new OleDbParameter("@Zidongfaduanxin", OleDbType.VarChar, 255),
+					new OleDbParameter("@Zidongfashijian", OleDbType.Date),
+					new OleDbParameter("@Dianma", OleDbType.VarChar, 255),
+					new OleDbParameter("@Dianming", OleDbType.VarChar, 255),
+					new OleDbParameter("@Luming", OleDbType.VarChar, 255),
+					new OleDbParameter("@WaiBuKa", OleDbType.VarChar, 255),
+					new OleDbParameter("@CreateID", OleDbType.VarChar, 255),
+					new OleDbParameter("@CreateName", OleDbType.VarChar, 255),
+					new OleDbParameter("@CreateTime", OleDbType.Date),
+					new OleDbParameter("@CardNum", OleDbType.VarChar, 255) };
+			parameters[0].Value = (object)model.VipCode ?? DBNull.Value;
+			parameters[1].Value = (object)model.VipName ?? DBNull.Value;
+			parameters[2].Value = (object)model.VipSpell ?? DBNull.Value;
+			parameters[3].Value = (object)model.VipMobile ?? DBNull.Value;
+			parameters[4].Value = (object)model.VipBirth ?? DBNull.Value;
+			parameters[5].Value = (object)model.BirthNote ?? DBNull.Value;
+			parameters[6].Value = (object)model.Sex ?? DBNull.Value;
+			parameters[7].Value = (object)model.VipNote ?? DBNull.Value;
+			parameters[8].Value = (object)model.CardType ?? DBNull.Value;
+			parameters[9].Value = (object)model.CardName ?? DBNull.Value;
+			parameters[10].Value = (object)model.CardPwd ?? DBNull.Value;
+			parameters[11].Value = (object)model.KaType ?? DBNull.Value;
+			parameters[12].Value = (object)model.CreateMoney ?? DBNull.Value;
+			parameters[13].Value = (object)model.CardMoney ?? DBNull.Value;
+			parameters[14].Value = (object)model.CardIntegral ?? DBNull.Value;
+			parameters[15].Value = (object)model.JiFen ?? DBNull.Value;
+			parameters[16].Value = (object)model.CardTimes ?? DBNull.Value;
+			parameters[17].Value = (object)model.ExpenseTimes ?? DBNull.Value;
+			parameters[18].Value = (object)model.ExpenseMoney ?? DBNull.Value;
+			parameters[19].Value = (object)model.ExpenseCycle ?? DBNull.Value;
+			parameters[20].Value = (object)model.LastTime ?? DBNull.Value;
+			parameters[21].Value = (object)model.CardGrant ?? DBNull.Value;
+			parameters[22].Value = (object)model.GrantExpen ?? DBNull.Value;
+			parameters[23].Value = (object)model.TotalGrant ?? DBNull.Value;
+			parameters[24].Value = (object)model.TotalRecharge ?? DBNull.Value;
+			parameters[25].Value = (object)model.ShouldMoney ?? DBNull.Value;
+			parameters[26].Value = (object)model.FactMoney ?? DBNull.Value;
+			parameters[27].Value = (object)model.XianJinMoney ?? DBNull.Value;
+			parameters[28].Value = (object)model.YinLianMoney ?? DBNull.Value;
+			parameters[29].Value = (object)model.QuanMoney ?? DBNull.Value;
+			parameters[30].Value = (object)model.QiTaMoney ?? DBNull.Value;
+			parameters[31].Value = (object)model.DeductEmp ?? DBNull.Value;
+			parameters[32].Value = (object)model.DeductName ?? DBNull.Value;
+			parameters[33].Value = (object)model.DeductScale ?? DBNull.Value;
+			parameters[34].Value = (object)model.Deductmoney ?? DBNull.Value;
+			parameters[35].Value = (object)model.IsShow ?? DBNull.Value;
+			parameters[36].Value = (object)model.IsEnable ?? DBNull.Value;
+			parameters[37].Value = (object)model.IsLoss ?? DBNull.Value;
+			parameters[38].Value = (object)model.LossTime ?? DBNull.Value;
+			parameters[39].Value = (object)model.Remark ?? DBNull.Value;
+			parameters[40].Value = (object)model.Pic_Client ?? DBNull.Value;
+			parameters[41].Value = (object)model.Tuijianman1 ?? DBNull.Value;
+			parameters[42].Value = (object)model.Tuijianman2 ?? DBNull.Value;
+			parameters[43].Value = (object)model.Tuijianman3 ?? DBNull.Value;
+			parameters[44].Value = (object)model.Tuijianman4 ?? DBNull.Value;
+			parameters[45].Value = (object)model.Tuijianmanyi ?? DBNull.Value;
+			parameters[46].Value = (object)model.Tuijianmaner ?? DBNull.Value;
+			parameters[47].Value = (object)model.Tuijianmansan ?? DBNull.Value;
+			parameters[48].Value = (object)model.Tuijianmansi ?? DBNull.Value;
+			parameters[49].Value = (object)model.Tuijianmanremark ?? DBNull.Value;
+			parameters[50].Value = (object)model.Koubeibi ?? DBNull.Value;
+			parameters[51].Value = (object)model.TiXFS ?? DBNull.Value;
+			parameters[52].Value = (object)model.TiXTS ?? DBNull.Value;
+			parameters[53].Value = (object)model.YuJLaiD ?? DBNull.Value;
+			parameters[54].Value = (object)model.BeiZ ?? DBNull.Value;
+			parameters[55].Value = (object)model.QiYyxq ?? DBNull.Value;
+			parameters[56].Value = (object)model.Daoqsj ?? DBNull.Value;
+			parameters[57].Value = (object)model.QianK ?? DBNull.Value;
+			parameters[58].Value = (object)model.ZhuanS ?? DBNull.Value;
+			parameters[59].Value = (object)model.Zidongfaduanxin ?? DBNull.Value;
+			parameters[60].Value = (object)model.Zidongfashijian ?? DBNull.Value;
+			parameters[61].Value = (object)model.Dianma ?? DBNull.Value;
+			parameters[62].Value = (object)model.Dianming ?? DBNull.Value;
+			parameters[63].Value = (object)model.Luming ?? DBNull.Value;
+			parameters[64].Value = (object)model.WaiBuKa ?? DBNull.Value;
+			parameters[65].Value = (object)model.CreateID ?? DBNull.Value;
+			parameters[66].Value = (object)model.CreateName ?? DBNull.Value;
+			parameters[67].Value = (object)model.CreateTime ?? DBNull.Value;
+			parameters[68].Value = (object)model.CardNum ?? DBNull.Value;
+
+			int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+			return rows > 0;
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		private MRMFMDL.VipInfo DataRowToModel(DataRow row)
+		{
+			MRMFMDL.VipInfo model = new MRMFMDL.VipInfo();
+			if (row != null)
+			{
+				if (row["ID"] != null && row["ID"].ToString() != "")
+				{
+					model.ID = Convert.ToInt32(row["ID"]);
+				}
+				if (row["VipCode"] != null)
+				{
+					model.VipCode = row["VipCode"].ToString();
+				}
+				if (row["VipName"] != null)
+				{
+					model.VipName = row["VipName"].ToString();
+				}
+				if (row["VipSpell"] != null)
+				{
+					model.VipSpell = row["VipSpell"].ToString();
+				}
+				if (row["VipMobile"] != null)
+				{
+					model.VipMobile = row["VipMobile"].ToString();
+				}
+				if (row["VipBirth"] != null)
+				{
+					model.VipBirth = row["VipBirth"].ToString();
+				}
+				if (row["BirthNote"] != null)
+				{
+					model.BirthNote = row["BirthNote"].ToString();
+				}
+				if (row["Sex"] != null)
+				{
+					model.Sex = row["Sex"].ToString();
+				}
+				if (row["VipNote"] != null)
+				{
+					model.VipNote = row["VipNote"].ToString();
+				}
+				if (row["CardType"] != null)
+				{
+					model.CardType = row["CardType"].ToString();
+				}
+				if (row["CardNum"] != null)
+				{
+					model.CardNum = row["CardNum"].ToString();
+				}
+				if (row["CardName"] != null)
+				{
+					model.CardName = row["CardName"].ToString();
+				}
+				if (row["CardPwd"] != null)
+				{
+					model.CardPwd = row["CardPwd"].ToString();
+				}
+				if (row["KaType"] != null)
+				{
+					model.KaType = row["KaType"].ToString();
+				}
+				if (row["CreateMoney"] != null && row["CreateMoney"].ToString() != "")
+				{
+					model.CreateMoney = Convert.ToDecimal(row["CreateMoney"]);
+				}
+				if (row["CardMoney"] != null && row["CardMoney"].ToString() != "")
+				{
+					model.CardMoney = Convert.ToDecimal(row["CardMoney"]);
+				}
+				if (row["CardIntegral"] != null && row["CardIntegral"].ToString() != "")
+				{
+					model.CardIntegral = Convert.ToDecimal(row["CardIntegral"]);
+				}
+				if (row["JiFen"] != null && row["JiFen"].ToString() != "")
+				{
+					model.JiFen = Convert.ToInt32(row["JiFen"]);
+				}
+				if (row["CardTimes"] != null && row["CardTimes"].ToString() != "")
+				{
+					model.CardTimes = Convert.ToDecimal(row["CardTimes"]);
+				}
+				if (row["ExpenseTimes"] != null && row["ExpenseTimes"].ToString() != "")
+				{
+					model.ExpenseTimes = Convert.ToDecimal(row["ExpenseTimes"]);
+				}
+				if (row["ExpenseMoney"] != null && row["ExpenseMoney"].ToString() != "")
+				{
+					model.ExpenseMoney = Convert.ToDecimal(row["ExpenseMoney"]);
+				}
+				if (row["ExpenseCycle"] != null && row["ExpenseCycle"].ToString() != "")
+				{
+					model.ExpenseCycle = Convert.ToDecimal(row["ExpenseCycle"]);
+				}
+				if (row["LastTime"] != null && row["LastTime"].ToString() != "")
+				{
+					model.LastTime = Convert.ToDateTime(row["LastTime"]);
+				}
+				if (row["CardGrant"] != null && row["CardGrant"].ToString() != "")
+				{
+					model.CardGrant = Convert.ToDecimal(row["CardGrant"]);
+				}
+				if (row["GrantExpen"] != null && row["GrantExpen"].ToString() != "")
+				{
+					model.GrantExpen = Convert.ToDecimal(row["GrantExpen"]);
+				}
+				if (row["TotalGrant"] != null && row["TotalGrant"].ToString() != "")
+				{
+					model.TotalGrant = Convert.ToDecimal(row["TotalGrant"]);
+				}
+				if (row["TotalRecharge"] != null && row["TotalRecharge"].ToString() != "")
+				{
+					model.TotalRecharge = Convert.ToDecimal(row["TotalRecharge"]);
+				}
+				if (row["ShouldMoney"] != null && row["ShouldMoney"].ToString() != "")
+				{
+					model.ShouldMoney = Convert.ToDecimal(row["ShouldMoney"]);
+				}
+				if (row["FactMoney"] != null && row["FactMoney"].ToString() != "")
+				{
+					model.FactMoney = Convert.ToDecimal(row["FactMoney"]);
+				}
+				if (row["XianJinMoney"] != null && row["XianJinMoney"].ToString() != "")
+				{
+					model.XianJinMoney = Convert.ToDecimal(row["XianJinMoney"]);
+				}
+				if (row["YinLianMoney"] != null && row["YinLianMoney"].ToString() != "")
+				{
+					model.YinLianMoney = Convert.ToDecimal(row["YinLianMoney"]);
+				}
+				if (row["QuanMoney"] != null && row["QuanMoney"].ToString() != "")
+				{
+					model.QuanMoney = Convert.ToDecimal(row["QuanMoney"]);
+				}
+				if (row["QiTaMoney"] != null && row["QiTaMoney"].ToString() != "")
+				{
+					model.QiTaMoney = Convert.ToDecimal(row["QiTaMoney"]);
+				}
+				if (row["DeductEmp"] != null)
+				{
+					model.DeductEmp = row["DeductEmp"].ToString();
+				}
+				if (row["DeductName"] != null)
+				{
+					model.DeductName = row["DeductName"].ToString();
+				}
+				if (row["DeductScale"] != null)
+				{
+					model.DeductScale = row["DeductScale"].ToString();
+				}
+				if (row["Deductmoney"] != null && row["Deductmoney"].ToString() != "")
+				{
+					model.Deductmoney = Convert.ToDecimal(row["Deductmoney"]);
+				}
+				if (row["IsShow"] != null)
+				{
+					model.IsShow = row["IsShow"].ToString();
+				}
+				if (row["IsEnable"] != null)
+				{
+					model.IsEnable = row["IsEnable"].ToString();
+				}
+				if (row["IsLoss"] != null)
+				{
+					model.IsLoss = row["IsLoss"].ToString();
+				}
+				if (row["LossTime"] != null && row["LossTime"].ToString() != "")
+				{
+					model.LossTime = Convert.ToDateTime(row["LossTime"]);
+				}
+				if (row["Remark"] != null)
+				{
+					model.Remark = row["Remark"].ToString();
+				}
+				if (row["Pic_Client"] != null)
+				{
+					model.Pic_Client = row["Pic_Client"].ToString();
+				}
+				if (row["Tuijianman1"] != null && row["Tuijianman1"].ToString() != "")
+				{
+					model.Tuijianman1 = Convert.ToInt32(row["Tuijianman1"]);
+				}
+				if (row["Tuijianman2"] != null && row["Tuijianman2"].ToString() != "")
+				{
+					model.Tuijianman2 = Convert.ToInt32(row["Tuijianman2"]);
+				}
+				if (row["Tuijianman3"] != null && row["Tuijianman3"].ToString() != "")
+				{
+					model.Tuijianman3 = Convert.ToInt32(row["Tuijianman3"]);
+				}
+				if (row["Tuijianman4"] != null && row["Tuijianman4"].ToString() != "")
+				{
+					model.Tuijianman4 = Convert.ToInt32(row["Tuijianman4"]);
+				}
+				if (row["Tuijianmanyi"] != null)
+				{
+					model.Tuijianmanyi = row["Tuijianmanyi"].ToString();
+				}
+				if (row["Tuijianmaner"] != null)
+				{
+					model.Tuijianmaner = row["Tuijianmaner"].ToString();
+				}
+				if (row["Tuijianmansan"] != null)
+				{
+					model.Tuijianmansan = row["Tuijianmansan"].ToString();
+				}
+				if (row["Tuijianmansi"] != null)
+				{
+					model.Tuijianmansi = row["Tuijianmansi"].ToString();
+				}
+				if (row["Tuijianmanremark"] != null)
+				{
+					model.Tuijianmanremark = row["Tuijianmanremark"].ToString();
+				}
+				if (row["Koubeibi"] != null && row["Koubeibi"].ToString() != "")
+				{
+					model.Koubeibi = Convert.ToDecimal(row["Koubeibi"]);
+				}
+				if (row["TiXFS"] != null && row["TiXFS"].ToString() != "")
+				{
+					model.TiXFS = Convert.ToInt32(row["TiXFS"]);
+				}
+				if (row["TiXTS"] != null && row["TiXTS"].ToString() != "")
+				{
+					model.TiXTS = Convert.ToInt32(row["TiXTS"]);
+				}
+				if (row["YuJLaiD"] != null && row["YuJLaiD"].ToString() != "")
+				{
+					model.YuJLaiD = Convert.ToDateTime(row["YuJLaiD"]);
+				}
+				if (row["BeiZ"] != null)
+				{
+					model.BeiZ = row["BeiZ"].ToString();
+				}
+				if (row["QiYyxq"] != null && row["QiYyxq"].ToString() != "")
+				{
+					model.QiYyxq = Convert.ToInt32(row["QiYyxq"]);
+				}
+				if (row["Daoqsj"] != null && row["Daoqsj"].ToString() != "")
+				{
+					model.Daoqsj = Convert.ToDateTime(row["Daoqsj"]);
+				}
+				if (row["QianK"] != null && row["QianK"].ToString() != "")
+				{
+					model.QianK = Convert.ToDecimal(row["QianK"]);
+				}
+				if (row["ZhuanS"] != null)
+				{
+					model.ZhuanS = row["ZhuanS"].ToString();
+				}
+				if (row["Zidongfaduanxin"] != null)
+				{
+					model.Zidongfaduanxin = row["Zidongfaduanxin"].ToString();
+				}
+				if (row["Zidongfashijian"] != null && row["Zidongfashijian"].ToString() != "")
+				{
+					model.Zidongfashijian = Convert.ToDateTime(row["Zidongfashijian"]);
+				}
+				if (row["Dianma"] != null)
+				{
+					model.Dianma = row["Dianma"].ToString();
+				}
+				if (row["Dianming"] != null)
+				{
+					model.Dianming = row["Dianming"].ToString();
+				}
+				if (row["Luming"] != null)
+				{
+					model.Luming = row["Luming"].ToString();
+				}
+				if (row["WaiBuKa"] != null)
+				{
+					model.WaiBuKa = row["WaiBuKa"].ToString();
+				}
+				if (row["CreateID"] != null)
+				{
+					model.CreateID = row["CreateID"].ToString();
+				}
+				if (row["CreateName"] != null)
+				{
+					model.CreateName = row["CreateName"].ToString();
+				}
+				if (row["CreateTime"] != null && row["CreateTime"].ToString() != "")
+				{
+					model.CreateTime = Convert.ToDateTime(row["CreateTime"]);
+				}
+			}
+			return model;
+		}
+
+		/// <summary>
+		/// 获得提醒用的会员列表(strWhere 由调用处给出,含 where)
+		/// </summary>
+		public DataTable GetTiXList(string strWhere)
+		{
+			return DbHelperOleDb.Query("select * FROM VipInfo " + strWhere).Tables[0];
+		}
+
+		/// <summary>
+		/// 获得充值记录列表(V_ShowVipRecharge,充值的列以 VR 开头);orderBy 含 order by,原样接在后面
+		/// </summary>
+		public DataSet GetListForRechar(string strWhere, string orderBy)
+		{
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("select * FROM V_ShowVipRecharge ");
+			if (strWhere.Trim() != "")
+			{
+				strSql.Append(" where " + strWhere);
+			}
+			strSql.Append(" " + orderBy);
 			return DbHelperOleDb.Query(strSql.ToString());
 		}
 

@@ -98,6 +98,37 @@ namespace MRMFDB
         }
 
         /// <summary>
+        /// 在一个事务中执行多条带参数的SQL语句(参数按位置绑定):全部成功提交并返回1,有一条失败则全部回滚并返回0
+        /// </summary>
+        public static int ExecuteOleDbTran(List<KeyValuePair<string, OleDbParameter[]>> cmdList)
+        {
+            using (OleDbConnection conn = new OleDbConnection(connectionString))
+            {
+                conn.Open();
+                OleDbTransaction tx = conn.BeginTransaction();
+                try
+                {
+                    foreach (KeyValuePair<string, OleDbParameter[]> item in cmdList)
+                        using (OleDbCommand cmd = new OleDbCommand(item.Key, conn))
+                        {
+                            cmd.Transaction = tx;
+                            if (item.Value != null)
+                                cmd.Parameters.AddRange(item.Value);
+                            cmd.ExecuteNonQuery();
+                            cmd.Parameters.Clear();
+                        }
+                    tx.Commit();
+                    return 1;
+                }
+                catch (OleDbException)
+                {
+                    tx.Rollback();
+                    return 0;
+                }
+            }
+        }
+
+        /// <summary>
         /// 在一个事务中执行多条SQL语句,返回影响的记录总数;有一条失败则全部回滚并返回-1
         /// </summary>
         public static int ExecuteSqlTran(List<string> SQLStringList)
