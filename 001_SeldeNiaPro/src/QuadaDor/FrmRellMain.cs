@@ -9,13 +9,12 @@ using Microsoft.Win32;
 using MRMFDAL;
 using MRMFDB;
 using MRMFMDL;
-using ThoughtWorks.QRCode.Codec;
 using System.Threading;
 using System.Diagnostics;
-using QuadaDor.Webvip;
+using SeldeNiaPro.Webvip;
 using BLL;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class FrmRellMain : Form
     {
@@ -26,8 +25,8 @@ namespace QuadaDor
         {
             dgvShengRi.Visible = true;
             dgvYuYue.Visible = false;
-            btnShengRiVip.BackgroundImage = QuadaDor.Properties.Resources.顾客生日副本;
-            btnYuYueVIP.BackgroundImage = QuadaDor.Properties.Resources.顾客预约;
+            btnShengRiVip.BackgroundImage = SeldeNiaPro.Properties.Resources.顾客生日副本;
+            btnYuYueVIP.BackgroundImage = SeldeNiaPro.Properties.Resources.顾客预约;
         }
 
         /// <summary>
@@ -37,8 +36,8 @@ namespace QuadaDor
         {
             dgvYuYue.Visible = true;
             dgvShengRi.Visible = false;
-            btnShengRiVip.BackgroundImage = QuadaDor.Properties.Resources.顾客生日;
-            btnYuYueVIP.BackgroundImage = QuadaDor.Properties.Resources.顾客预约副本;
+            btnShengRiVip.BackgroundImage = SeldeNiaPro.Properties.Resources.顾客生日;
+            btnYuYueVIP.BackgroundImage = SeldeNiaPro.Properties.Resources.顾客预约副本;
         }
 
 
@@ -363,7 +362,7 @@ namespace QuadaDor
         private bool GetKaHaoData(out ShePinCardModal CardModal)
         {
             CardType = "磁条卡";
-            QuadaDor.DcCardfei help = new QuadaDor.DcCardfei();
+            SeldeNiaPro.DcCardfei help = new SeldeNiaPro.DcCardfei();
             help.InitIC();
             help.ReadCard(out CardModal);
              help.ExitIC();
@@ -476,7 +475,7 @@ namespace QuadaDor
             }
             if (DateTime.Now.DayOfWeek == DayOfWeek.Sunday)
             {
-                QuadaDor.xuzhi.Frmdata frmdata = new QuadaDor.xuzhi.Frmdata();
+                SeldeNiaPro.xuzhi.Frmdata frmdata = new SeldeNiaPro.xuzhi.Frmdata();
                 frmdata.ShowDialog();
             }
             if (ComLib.select == "关闭")
@@ -622,7 +621,7 @@ namespace QuadaDor
             {
                 //射频卡
                 ShePinCardModal CardModal = new ShePinCardModal();
-                QuadaDor.DcCardfei help = new QuadaDor.DcCardfei();
+                SeldeNiaPro.DcCardfei help = new SeldeNiaPro.DcCardfei();
                 help.InitIC();
                 help.ReadCard(out CardModal);
                 // The card on the reader must be the one being charged. ExitIC is called on every
@@ -845,8 +844,8 @@ namespace QuadaDor
 
             }
             if (DialogResult.Cancel == MessageBox.Show("是否打印当前顾客的消费信息？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1)) return;
-            QuadaDor.ZhiJiePrint.TongyongModal model = new QuadaDor.ZhiJiePrint.TongyongModal();
-            List<QuadaDor.ZhiJiePrint.TongyongModal> list = new List<QuadaDor.ZhiJiePrint.TongyongModal>();
+            SeldeNiaPro.ZhiJiePrint.TongyongModal model = new SeldeNiaPro.ZhiJiePrint.TongyongModal();
+            List<SeldeNiaPro.ZhiJiePrint.TongyongModal> list = new List<SeldeNiaPro.ZhiJiePrint.TongyongModal>();
             model.MyProperty01 = shopName;
             model.MyProperty02 = shopTelNo;
             model.MyProperty03 = shopAddress;
@@ -892,7 +891,7 @@ namespace QuadaDor
 
             }
             if (DialogResult.Cancel == MessageBox.Show("是否打印当前顾客的消费信息？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1)) return;
-            QuadaDor.ReportFile.KuaiJieModal4Print model = new QuadaDor.ReportFile.KuaiJieModal4Print()
+            SeldeNiaPro.ReportFile.KuaiJieModal4Print model = new SeldeNiaPro.ReportFile.KuaiJieModal4Print()
             {
                 Address = shopAddress,
                 CaoZuoMan = shortcut.YuanGongName,
@@ -910,7 +909,7 @@ namespace QuadaDor
                 XiaoFeiMoney = shortcut.XiaoFeiJine,
                 Title = "快捷消费"
             };
-            List<QuadaDor.ReportFile.KuaiJieModal4Print> list = new List<QuadaDor.ReportFile.KuaiJieModal4Print>();
+            List<SeldeNiaPro.ReportFile.KuaiJieModal4Print> list = new List<SeldeNiaPro.ReportFile.KuaiJieModal4Print>();
             list.Add(model);
             // The quick-spend receipt passes the shop's print count. Item, paid and total amounts
             // all use XiaoFeiJine.

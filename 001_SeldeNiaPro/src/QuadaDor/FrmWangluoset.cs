@@ -1,5 +1,5 @@
 using BLL;
-using QuadaDor.SeldeNiaService360;
+using SeldeNiaPro.SeldeNiaService360;
 using MRMFDAL;
 using MRMFMDL;
 using System;
@@ -11,7 +11,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     /// <summary>
     /// Dialog that saves the store code, standalone or networked mode and the server address. Mode
@@ -132,8 +132,8 @@ namespace QuadaDor
             //及时有效
             Comment.Wangluoaddress = stradd;
             // The WebVip proxy reads its URL from this setting, as the test button relies on.
-            QuadaDor.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = Comment.Wangluoaddress;
-            QuadaDor.Properties.Settings.Default.Save();
+            SeldeNiaPro.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = Comment.Wangluoaddress;
+            SeldeNiaPro.Properties.Settings.Default.Save();
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace QuadaDor
         private void button3_Click(object sender, EventArgs e)
         {
             //网址备份
-            string bakurl = QuadaDor.Properties.Settings.Default._1_dalvarel_Webvip_WebVip;
+            string bakurl = SeldeNiaPro.Properties.Settings.Default._1_dalvarel_Webvip_WebVip;
 
             // Returns before any setting is touched, so nothing needs restoring.
             if (txtWangluodizhi.Text.Trim() == "")
@@ -196,11 +196,11 @@ namespace QuadaDor
             string stradd = string.Format("http://{0}/{1}.asmx", txtWangluodizhi.Text.Trim(), "WebVip");
             // Points the setting at the entered address so the proxy built below connects there.
             // It is restored afterwards.
-            QuadaDor.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = stradd;
-            QuadaDor.Properties.Settings.Default.Save();
+            SeldeNiaPro.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = stradd;
+            SeldeNiaPro.Properties.Settings.Default.Save();
             try
             {
-                QuadaDor.Webvip.WebVip area = new QuadaDor.Webvip.WebVip();
+                SeldeNiaPro.Webvip.WebVip area = new SeldeNiaPro.Webvip.WebVip();
                 string ss = area.HelloWorld();
                 // Any other reply shows no message.
                 if (ss == "Hello World")
@@ -215,10 +215,10 @@ namespace QuadaDor
                 MessageBox.Show("连接失败！");
             }
             //设置恢复
-            QuadaDor.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = bakurl;
+            SeldeNiaPro.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = bakurl;
             // Puts back the address saved before the test, so testing never changes the active
             // server.
-            QuadaDor.Properties.Settings.Default.Save();
+            SeldeNiaPro.Properties.Settings.Default.Save();
         }
 
         private void rbtWangluo_CheckedChanged(object sender, EventArgs e)

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using MRMFDB;
 using MRMFMDL;
 using MRMFDAL;
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     partial class FrmZhiyuanjiezhang
     {

@@ -11,17 +11,17 @@ using MRMFDAL;
 using MRMFMDL;
 
 using System.Net.NetworkInformation;
-using QuadaDor.duanxin;
+using SeldeNiaPro.duanxin;
 using System.Data.OleDb;
-using QuadaDor.GongGongMethod;
+using SeldeNiaPro.GongGongMethod;
 using System.Linq;
-using QuadaDor.Webvip;
-using QuadaDor.wangluo.inter;
-using QuadaDor.YueJieKou;
+using SeldeNiaPro.Webvip;
+using SeldeNiaPro.wangluo.inter;
+using SeldeNiaPro.YueJieKou;
 using Maticsoft.DAL;
 using WxPayAPI;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class FrmZhiyuanjiezhang : FrmBase
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Models;
 using BLL;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_BusinessInfo : Form
     {

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using QuadaDor.MRMFMDAL;
-using QuadaDor.BLL;
-namespace QuadaDor
+using SeldeNiaPro.MRMFMDAL;
+namespace SeldeNiaPro
 {
     public partial class Frm_BusinessInfo : Form
     {

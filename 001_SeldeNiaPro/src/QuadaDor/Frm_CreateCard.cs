@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using MRMFDB;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_CreateCard : Form
     {
@@ -120,7 +120,7 @@ namespace QuadaDor
         /// <param name="e"></param>
         private void Frm_CreateCard_Load(object sender, EventArgs e)
         {
-            if (QuadaDor.Properties.Settings.Default.KaHaoGenSui)
+            if (SeldeNiaPro.Properties.Settings.Default.KaHaoGenSui)
             {
                 checkBox6.Checked = true;
             }
@@ -145,7 +145,7 @@ namespace QuadaDor
             bool ifexist = svip.Exists();
             if (!ifexist)
             {
-                xuzhi.Frmbk frm = new QuadaDor.xuzhi.Frmbk();
+                xuzhi.Frmbk frm = new SeldeNiaPro.xuzhi.Frmbk();
                 frm.TopMost = true;
                 frm.Show();
             }
@@ -199,7 +199,7 @@ namespace QuadaDor
             }
             InitConfig();
             // A card type saved after an earlier issue replaces the first list entry.
-            string cardtype = QuadaDor.Properties.Settings.Default.cardtype;
+            string cardtype = SeldeNiaPro.Properties.Settings.Default.cardtype;
             if (!string.IsNullOrEmpty(cardtype))
             {
                 cmbCardType.Text = cardtype;
@@ -322,7 +322,7 @@ namespace QuadaDor
                 // gathered so far.
                 if (string.IsNullOrEmpty(model.Tuijianmanyi))
                     return null;
-                QuadaDor.Webvip.VipInfo curvipInfo = null;
+                SeldeNiaPro.Webvip.VipInfo curvipInfo = null;
                 wanghelper.Selvipbykahao(model.Tuijianmanyi, out curvipInfo, 0);
                 // Referrers not found, or marked 退卡, get nothing, but the walk still goes on to
                 // the next level.
@@ -368,7 +368,7 @@ namespace QuadaDor
                 {
                     return list;
                 }
-                QuadaDor.Webvip.VipInfo curvipInfo = null;
+                SeldeNiaPro.Webvip.VipInfo curvipInfo = null;
                 wanghelper.Selvipbykahao(model.Tuijianmaner, out curvipInfo, 0);
                 if (curvipInfo != null && curvipInfo.IsLoss != "退卡")
                 {
@@ -404,7 +404,7 @@ namespace QuadaDor
                 {
                     return list;
                 }
-                QuadaDor.Webvip.VipInfo curvipInfo = null;
+                SeldeNiaPro.Webvip.VipInfo curvipInfo = null;
                 wanghelper.Selvipbykahao(model.Tuijianmansan, out curvipInfo, 0);
                 if (curvipInfo != null && curvipInfo.IsLoss != "退卡")
                 {
@@ -817,8 +817,8 @@ namespace QuadaDor
                         string tr = cmbCardType.Text.Trim();
                         // Remembers the card type for the next Load. Save also writes the
                         // KaHaoGenSui choice.
-                        QuadaDor.Properties.Settings.Default.cardtype = tr;
-                        QuadaDor.Properties.Settings.Default.Save();
+                        SeldeNiaPro.Properties.Settings.Default.cardtype = tr;
+                        SeldeNiaPro.Properties.Settings.Default.Save();
                         if (checkBox1.Checked)
                         {
                             MRMFDAL.SendList daoSendList = new MRMFDAL.SendList();
@@ -869,14 +869,14 @@ namespace QuadaDor
                                 {
                                     uf.ShowExclamation("您的计算机尚没有安装打印机！");
                                 }
-                                QuadaDor.ReportFile.ReportPrint rpt = new QuadaDor.ReportFile.ReportPrint();
+                                SeldeNiaPro.ReportFile.ReportPrint rpt = new SeldeNiaPro.ReportFile.ReportPrint();
 
                                 if (cmbCardType.Text.Trim() == "计次卡")
                                 {
                                     string filestr = @"ZhiJiePrint\Report5.rdlc";
                                     string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, filestr);
 
-                                    QuadaDor.ZhiJiePrint.MiPrint printObj = new QuadaDor.ZhiJiePrint.MiPrint();
+                                    SeldeNiaPro.ZhiJiePrint.MiPrint printObj = new SeldeNiaPro.ZhiJiePrint.MiPrint();
                                     printObj.Height = 430;
                                     printObj.MiDataSetName = "DataSet1";
                                     printObj.Run(prdataSet.Tables[0], filestr);
@@ -892,8 +892,8 @@ namespace QuadaDor
                                     rptHeight = (int)(12 + Math.Ceiling(prdataSet.Tables[0].Rows.Count * (0.625)));
                                     string filestr = @"ZhiJiePrint\Report3.rdlc";
                                     string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, filestr);
-                                    QuadaDor.ZhiJiePrint.Comment.SetPageHeight(path, rptHeight.ToString() + "cm");
-                                    QuadaDor.ZhiJiePrint.MiPrint printObj = new QuadaDor.ZhiJiePrint.MiPrint();
+                                    SeldeNiaPro.ZhiJiePrint.Comment.SetPageHeight(path, rptHeight.ToString() + "cm");
+                                    SeldeNiaPro.ZhiJiePrint.MiPrint printObj = new SeldeNiaPro.ZhiJiePrint.MiPrint();
                                     printObj.Height = 450 + prdataSet.Tables[0].Rows.Count * 20;
                                     printObj.MiDataSetName = "DataSet4";
                                     printObj.Run(prdataSet.Tables[0], filestr);
@@ -925,7 +925,7 @@ namespace QuadaDor
                                     datatable.Columns.Add("DataColumn18");
                                     datatable.Columns.Add("DataColumn19");
 
-                                    QuadaDor.ZhiJiePrint.MiPrint printObj = new QuadaDor.ZhiJiePrint.MiPrint();
+                                    SeldeNiaPro.ZhiJiePrint.MiPrint printObj = new SeldeNiaPro.ZhiJiePrint.MiPrint();
                                     System.Data.DataTable dtable = dalvip.GetForPrintCreate(" CardNum='" + SqlText(TxtCardNum.Text.Trim()) + "'  and IsLoss<>'退卡' order by VipInfo.CreateTime desc").Tables[0];
                                     object[] obtemp = dtable.Rows[0].ItemArray;
                                     System.Data.DataRow dataRow = datatable.NewRow();
@@ -1011,16 +1011,16 @@ namespace QuadaDor
              string wei= System.Configuration.ConfigurationManager.AppSettings["weixintuisongtixing"].ToString();
              // After a successful issue, Frm_Jz_Wc is shown unless a store record is found with
              // WxPush equal to 1. A missing BackupData row or a missing store also shows it.
-             if (wei == "1" || QuadaDor.Properties.Settings.Default.tantuisong != "0")
+             if (wei == "1" || SeldeNiaPro.Properties.Settings.Default.tantuisong != "0")
              {
                  string sourcename = "";
                  DataTable dttue = MRMFDB.DbHelperOleDb.Query("select * from BackupData").Tables[0];
                  if (dttue.Rows.Count > 0)
                  {
                      sourcename = dttue.Rows[0]["Source"].ToString();
-                     using (var client = new QuadaDor.BackUpService.BackUpClient())
+                     using (var client = new SeldeNiaPro.BackUpService.BackUpClient())
                      {
-                         QuadaDor.BackUpService.TB_Store store = client.GetStore(QuadaDor.Properties.Settings.Default.Code, QuadaDor.Properties.Settings.Default.BFPwd, sourcename);
+                         SeldeNiaPro.BackUpService.TB_Store store = client.GetStore(SeldeNiaPro.Properties.Settings.Default.Code, SeldeNiaPro.Properties.Settings.Default.BFPwd, sourcename);
                          if (store != null)
                          {
                              if (store.WxPush == 1)
@@ -1029,20 +1029,20 @@ namespace QuadaDor
                              }
                              else
                              {
-                                 QuadaDor.Frm_Jz_Wc jz = new QuadaDor.Frm_Jz_Wc();
+                                 SeldeNiaPro.Frm_Jz_Wc jz = new SeldeNiaPro.Frm_Jz_Wc();
                                  jz.ShowDialog();
                              }
                          }
                          else
                          {
-                             QuadaDor.Frm_Jz_Wc jz = new QuadaDor.Frm_Jz_Wc();
+                             SeldeNiaPro.Frm_Jz_Wc jz = new SeldeNiaPro.Frm_Jz_Wc();
                              jz.ShowDialog();
                          }
                      }
                  }
                  else
                  {
-                     QuadaDor.Frm_Jz_Wc jz = new QuadaDor.Frm_Jz_Wc();
+                     SeldeNiaPro.Frm_Jz_Wc jz = new SeldeNiaPro.Frm_Jz_Wc();
                      jz.ShowDialog();
                  }
              }
@@ -1093,7 +1093,7 @@ namespace QuadaDor
                 }
                 DcCardfei dc = new DcCardfei();
                 dc.ReadPwdWriteCardPwd3();
-                QuadaDor.ShePinCardModal spc = new ShePinCardModal();
+                SeldeNiaPro.ShePinCardModal spc = new ShePinCardModal();
                 dc.InitIC();
                 dc.ReadCard(out spc);
                 //判断卡片是否已发行卡
@@ -1904,7 +1904,7 @@ namespace QuadaDor
 
         private void button1_Click(object sender, EventArgs e)
         {
-            QuadaDor.Koubeibi.FrmAllVip4Sel frm = new Koubeibi.FrmAllVip4Sel();
+            SeldeNiaPro.Koubeibi.FrmAllVip4Sel frm = new Koubeibi.FrmAllVip4Sel();
             DialogResult dr = frm.ShowDialog();
             if (dr == DialogResult.OK)
             {
@@ -1979,14 +1979,14 @@ namespace QuadaDor
         {
             if (checkBox6.Checked)
             {
-                QuadaDor.Properties.Settings.Default.KaHaoGenSui = true;
+                SeldeNiaPro.Properties.Settings.Default.KaHaoGenSui = true;
                 // While ticked, the card number copies the mobile number, and the KeyUp handler
                 // keeps them in step.
                 TxtCardNum.Text = txtMobile.Text.Trim();
             }
             else
             {
-                QuadaDor.Properties.Settings.Default.KaHaoGenSui = false;
+                SeldeNiaPro.Properties.Settings.Default.KaHaoGenSui = false;
 
             }
         }
@@ -2033,7 +2033,7 @@ namespace QuadaDor
             }
             else
             {
-                QuadaDor.zhifu.Frmweixinzz frm = new QuadaDor.zhifu.Frmweixinzz();
+                SeldeNiaPro.zhifu.Frmweixinzz frm = new SeldeNiaPro.zhifu.Frmweixinzz();
                 frm.Money = yinlian;
                 frm.ShowDialog();
             }
@@ -2046,7 +2046,7 @@ namespace QuadaDor
             DialogResult dr = System.Windows.Forms.MessageBox.Show("要打印支付扫码吗？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
             if (dr == DialogResult.OK)
             {
-                QuadaDor.zhifu.PrintSaoma fm = new QuadaDor.zhifu.PrintSaoma();
+                SeldeNiaPro.zhifu.PrintSaoma fm = new SeldeNiaPro.zhifu.PrintSaoma();
                 fm.MyPrintSaoma();
             }
 

@@ -10,13 +10,13 @@ using MRMFMDL;
 using DateManger;
 using System.Data;
 using System.ServiceModel;
-using QuadaDor.CommonLib;
+using SeldeNiaPro.CommonLib;
 
-using QuadaDor.Push;
+using SeldeNiaPro.Push;
 using System.Net.Sockets;
 using System.Configuration;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_CustExpense : Form
     {
@@ -28,10 +28,10 @@ namespace QuadaDor
             }
             // The serial port is reset and reopened at 2400 baud only when a port number above 0
             // is configured.
-            if (QuadaDor.Properties.Settings.Default.Com > 0)
+            if (SeldeNiaPro.Properties.Settings.Default.Com > 0)
             {
                 com_rest();
-                com_init(QuadaDor.Properties.Settings.Default.Com, 2400);
+                com_init(SeldeNiaPro.Properties.Settings.Default.Com, 2400);
             }
             MRMFDAL.ShopInfo ShopInfoDAL = new MRMFDAL.ShopInfo();
             DataTable dtShopInfo = ShopInfoDAL.GetList("").Tables[0];
@@ -195,7 +195,7 @@ namespace QuadaDor
                 if (jga)
                 {
                     String id = ConfigurationManager.AppSettings["weixintuisongtixing"].ToString();
-                    if (id == "1" && (QuadaDor.Properties.Settings.Default.tantuisong != "0"))
+                    if (id == "1" && (SeldeNiaPro.Properties.Settings.Default.tantuisong != "0"))
                     {
                         string jg = "";
                         DataTable dt = MRMFDB.DbHelperOleDb.Query("select * from BackupData").Tables[0];
@@ -203,12 +203,12 @@ namespace QuadaDor
                         {
                             jg = dt.Rows[0]["Source"].ToString();
 
-                            using (QuadaDor.BackUpService.BackUpClient Proxy = new QuadaDor.BackUpService.BackUpClient())
+                            using (SeldeNiaPro.BackUpService.BackUpClient Proxy = new SeldeNiaPro.BackUpService.BackUpClient())
                             {
                                 // The store is looked up with the backup source from the first
                                 // BackupData row. If there is no row, no store, or push is off,
                                 // the completion form is shown instead.
-                                QuadaDor.BackUpService.TB_Store tbstore = Proxy.GetStore(QuadaDor.Properties.Settings.Default.Code, QuadaDor.Properties.Settings.Default.BFPwd, jg);
+                                SeldeNiaPro.BackUpService.TB_Store tbstore = Proxy.GetStore(SeldeNiaPro.Properties.Settings.Default.Code, SeldeNiaPro.Properties.Settings.Default.BFPwd, jg);
                                 if (tbstore != null)
                                 {
                                     if (tbstore.WxPush == 1)
@@ -221,7 +221,7 @@ namespace QuadaDor
                                         {
                                             try
                                             {
-                                                using (QuadaDor.Push.WeChatPushClient pushProxy = new QuadaDor.Push.WeChatPushClient())
+                                                using (SeldeNiaPro.Push.WeChatPushClient pushProxy = new SeldeNiaPro.Push.WeChatPushClient())
                                                 {
                                                     string makebill = "";
                                                     makebill = txtcardnum.Text.Trim().ToString();
@@ -251,8 +251,8 @@ namespace QuadaDor
                                                         xiaof.MenD = dianming;
                                                         xiaof.DianH = Comment.Phone;
                                                         xiaof.CardType = ds_select.Tables[0].Rows[0]["CardName"].ToString() + "(" + ds_select.Tables[0].Rows[0]["CardType"].ToString() + ")";
-                                                        xiaof.Code = QuadaDor.Properties.Settings.Default.Code;
-                                                        xiaof.Pwd = QuadaDor.Properties.Settings.Default.BFPwd;
+                                                        xiaof.Code = SeldeNiaPro.Properties.Settings.Default.Code;
+                                                        xiaof.Pwd = SeldeNiaPro.Properties.Settings.Default.BFPwd;
                                                         pushProxy.XiaoFPush(xiaof);
                                                     }
                                                 }
@@ -369,11 +369,11 @@ namespace QuadaDor
                 {
                     // JiezhangDefault 0 keeps the current mode, 1 reuses the mode of the last
                     // checkout, and any other value forces walk-in.
-                    if (QuadaDor.Properties.Settings.Default.JiezhangDefault == 0)
+                    if (SeldeNiaPro.Properties.Settings.Default.JiezhangDefault == 0)
                     {
                         //不做处理  延用之前的默认值
                     }
-                    else if (QuadaDor.Properties.Settings.Default.JiezhangDefault == 1)
+                    else if (SeldeNiaPro.Properties.Settings.Default.JiezhangDefault == 1)
                     {
                         if (Properties.Settings.Default.Isvip)
                         {

@@ -3,14 +3,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using QuadaDor.Base;
+using SeldeNiaPro.Base;
 using MRMFDAL;
 using MRMFMDL;
 using MRMFDB;
 using MRMFDB.Core;
 using SaleDetail = MRMFMDL.SaleDetail;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_CustExpenseFirst : Form
     {

@@ -4,12 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MRMFDAL;
-using QuadaDor.Webvip;
+using SeldeNiaPro.Webvip;
 using MRMFMDL;
 using MRMFDB;
 using System.Drawing.Drawing2D;
 using System.IO;
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_CustExpenseFirst : Form
     {

@@ -1,4 +1,4 @@
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     partial class Frm_EmpDeduct
     {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using MRMFMDL;
 using System.Text.RegularExpressions;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_EmpDeduct : Form
     {
@@ -79,7 +79,7 @@ namespace QuadaDor
             // This runs before binding so that the TotalDeduct values BindDGV reads already hold
             // the rewritten sum.
             UpdateTop();//汇总
-            QuadaDor.EmpDeduct upt = new QuadaDor.EmpDeduct();
+            SeldeNiaPro.EmpDeduct upt = new SeldeNiaPro.EmpDeduct();
             upt.UpdateTCXX(1);
             //显示列表信息
             bool isyc = checkBox1.Checked;
@@ -1883,10 +1883,10 @@ namespace QuadaDor
                             MessageBox.Show("【" + ListVip[i].VipName + "】今日已发送！");
                             continue;
                         }
-                        QuadaDor.Push.WeChatPushClient push = new QuadaDor.Push.WeChatPushClient();
-                        QuadaDor.Push.VipBirthday v = new QuadaDor.Push.VipBirthday();
-                        v.Codestr = QuadaDor.Properties.Settings.Default.Code;
-                        v.Pwdstr = QuadaDor.Properties.Settings.Default.BFPwd;
+                        SeldeNiaPro.Push.WeChatPushClient push = new SeldeNiaPro.Push.WeChatPushClient();
+                        SeldeNiaPro.Push.VipBirthday v = new SeldeNiaPro.Push.VipBirthday();
+                        v.Codestr = SeldeNiaPro.Properties.Settings.Default.Code;
+                        v.Pwdstr = SeldeNiaPro.Properties.Settings.Default.BFPwd;
                         v.ShouJi = ListVip[i].VipMobile;
                         v.firstdate = ListVip[i].VipName;
                         v.keyword2 = ListVip[i].VipBirth;

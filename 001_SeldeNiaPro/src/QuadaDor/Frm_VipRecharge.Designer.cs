@@ -1,4 +1,4 @@
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     partial class Frm_VipRecharge
     {
@@ -103,7 +103,7 @@ namespace QuadaDor
             this.label18 = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.btnCardSerch = new System.Windows.Forms.Button();
-            this.comBoxVip1 = new QuadaDor.UsersControls.ComBoxVip();
+            this.comBoxVip1 = new SeldeNiaPro.UsersControls.ComBoxVip();
             this.button5 = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudRechGrant)).BeginInit();
@@ -1135,7 +1135,7 @@ namespace QuadaDor
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.DateTimePicker dateTimePicker2;
         private System.Windows.Forms.CheckBox ckYxq;
-        private QuadaDor.UsersControls.ComBoxVip comBoxVip1;
+        private SeldeNiaPro.UsersControls.ComBoxVip comBoxVip1;
         private System.Windows.Forms.TextBox txtBenCQK;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Button btnCardSerch;

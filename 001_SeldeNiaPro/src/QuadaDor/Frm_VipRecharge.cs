@@ -1,5 +1,5 @@
-using QuadaDor.UsersControls;
-using QuadaDor.ZhiJiePrint;
+using SeldeNiaPro.UsersControls;
+using SeldeNiaPro.ZhiJiePrint;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,12 +9,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
-using QuadaDor.JieSuan;
-using QuadaDor.Frm_Add;
-using QuadaDor.SomeClass;
-using QuadaDor.Webvip;
+using SeldeNiaPro.JieSuan;
+using SeldeNiaPro.Frm_Add;
+using SeldeNiaPro.SomeClass;
+using SeldeNiaPro.Webvip;
 using System.Drawing;
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public partial class Frm_VipRecharge : Form
     {
@@ -181,7 +181,7 @@ namespace QuadaDor
                         if (model1.Chongzhi1 > 0)
                         {
                             if (string.IsNullOrEmpty(model.Tuijianmanyi)) return null;
-                            QuadaDor.Webvip.VipInfo vipyi = null;
+                            SeldeNiaPro.Webvip.VipInfo vipyi = null;
                             wanghelper.Selvipbykahao(model.Tuijianmanyi, out vipyi, 0);
                             // A referrer whose card is 退卡 gets nothing, but later levels are still
                             // processed.
@@ -229,7 +229,7 @@ namespace QuadaDor
                             // Without a level-2 referrer, the list built so far is returned and
                             // level 3 is never looked at. The level-3 check works the same way.
                             if (string.IsNullOrEmpty(model.Tuijianmaner)) return listsql;
-                            QuadaDor.Webvip.VipInfo vipder = null;
+                            SeldeNiaPro.Webvip.VipInfo vipder = null;
                             wanghelper.Selvipbykahao(model.Tuijianmaner, out vipder, 0);
                             if (vipder != null && vipder.IsLoss != "退卡")
                             {
@@ -264,7 +264,7 @@ namespace QuadaDor
                         if (model1.Chongzhi3 > 0)
                         {
                             if (string.IsNullOrEmpty(model.Tuijianmansan)) return listsql;
-                            QuadaDor.Webvip.VipInfo vipsan = null;
+                            SeldeNiaPro.Webvip.VipInfo vipsan = null;
                             wanghelper.Selvipbykahao(model.Tuijianmansan, out vipsan, 0);
                             if (vipsan != null && vipsan.IsLoss != "退卡")
                             {
@@ -618,7 +618,7 @@ namespace QuadaDor
                         MessageBox.Show("卡号不能为空！");
                         return;
                     }
-                    QuadaDor.Webvip.VipInfo model = null;
+                    SeldeNiaPro.Webvip.VipInfo model = null;
                     wanghelper.Selvipbykahao(kahao, out model, 1);
                     if (model == null)
                     {
@@ -1371,7 +1371,7 @@ namespace QuadaDor
                                 {
                                     string reportfile = @"ZhiJiePrint\Report6.rdlc";
                                     string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, reportfile);
-                                    QuadaDor.ZhiJiePrint.MiPrint frm = new QuadaDor.ZhiJiePrint.MiPrint();
+                                    SeldeNiaPro.ZhiJiePrint.MiPrint frm = new SeldeNiaPro.ZhiJiePrint.MiPrint();
                                     frm.Height = 435;
                                     frm.MiDataSetName = "DataSet1";
                                     frm.Run(dssql.Tables[0], reportfile);
@@ -1380,7 +1380,7 @@ namespace QuadaDor
                                 {
                                     string reportfile = @"ZhiJiePrint\Report7.rdlc";
                                     string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, reportfile);
-                                    QuadaDor.ZhiJiePrint.MiPrint frm = new QuadaDor.ZhiJiePrint.MiPrint();
+                                    SeldeNiaPro.ZhiJiePrint.MiPrint frm = new SeldeNiaPro.ZhiJiePrint.MiPrint();
                                     frm.Height = 445;
                                     frm.MiDataSetName = "DataSet1";
                                     frm.Run(dssql.Tables[0], reportfile);
@@ -1406,10 +1406,10 @@ namespace QuadaDor
                                 var isopen = Comment.GetINI("config", "WebChatOpenAndClose", "0", appDirPath + "\\config.ini");
                                 if (isopen == "1")
                                 {
-                                    using (QuadaDor.Push.WeChatPushClient c = new QuadaDor.Push.WeChatPushClient())
+                                    using (SeldeNiaPro.Push.WeChatPushClient c = new SeldeNiaPro.Push.WeChatPushClient())
                                     {
                                         var ds = dal.GetList("CardName='" + (mdlvip.CardName ?? "").Replace("'", "''") + "'");
-                                        QuadaDor.Push.JCCZMes mdl = new QuadaDor.Push.JCCZMes();
+                                        SeldeNiaPro.Push.JCCZMes mdl = new SeldeNiaPro.Push.JCCZMes();
                                         mdl.Mobile = mdlvip.VipMobile;
                                         if (ds != null && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                                         {
@@ -1444,9 +1444,9 @@ namespace QuadaDor
                                 var isopen = Comment.GetINI("config", "WebChatOpenAndClose", "0", appDirPath + "\\config.ini");
                                 if (isopen == "1")
                                 {
-                                    using (QuadaDor.Push.WeChatPushClient c = new QuadaDor.Push.WeChatPushClient())
+                                    using (SeldeNiaPro.Push.WeChatPushClient c = new SeldeNiaPro.Push.WeChatPushClient())
                                     {
-                                        QuadaDor.Push.ChongZMes mdl = new QuadaDor.Push.ChongZMes();
+                                        SeldeNiaPro.Push.ChongZMes mdl = new SeldeNiaPro.Push.ChongZMes();
                                         mdl.Mobile = mdlvip.VipMobile;
                                         // The push shows remaining times when CardTimes is above
                                         // 0, otherwise money. The recharge shows GrantTimes when
@@ -2274,7 +2274,7 @@ namespace QuadaDor
             }
             else
             {
-                QuadaDor.zhifu.Frmweixinzz g = new QuadaDor.zhifu.Frmweixinzz();
+                SeldeNiaPro.zhifu.Frmweixinzz g = new SeldeNiaPro.zhifu.Frmweixinzz();
                 g.Money = ss;
                 g.ShowDialog();
             }
@@ -2289,7 +2289,7 @@ namespace QuadaDor
             DialogResult C_result = MessageBox.Show("要打印支付扫码吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             if (C_result == DialogResult.OK)
             {
-                QuadaDor.zhifu.PrintSaoma ss = new QuadaDor.zhifu.PrintSaoma();
+                SeldeNiaPro.zhifu.PrintSaoma ss = new SeldeNiaPro.zhifu.PrintSaoma();
                 ss.MyPrintSaoma();
             }
         }

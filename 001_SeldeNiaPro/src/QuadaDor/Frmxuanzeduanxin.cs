@@ -7,7 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     /// <summary>
     /// Dialog for picking a saved text-message template. On OK, Content holds the chosen text.

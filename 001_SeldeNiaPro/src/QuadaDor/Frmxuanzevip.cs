@@ -1,4 +1,4 @@
-using QuadaDor.UsersControls;
+using SeldeNiaPro.UsersControls;
 using MRMFDAL;
 using MRMFMDL;
 using System;
@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     /// <summary>
     /// The caller fills Infos before showing. On OK, kahao holds the card number that was clicked.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Web.Services.Protocols;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     /// <summary>
     /// Wraps the two web service proxies used for membership cards, converts records between the
@@ -36,8 +36,8 @@ namespace QuadaDor
         /// stays null and any later call through it raises a NullReferenceException rather than a
         /// service error.
         /// </summary>
-        QuadaDor.Webvip.WebVip vipserver = null;//正式
-        QuadaDor.Databack.WebVip vipbll = null;//数据恢复
+        SeldeNiaPro.Webvip.WebVip vipserver = null;//正式
+        SeldeNiaPro.Databack.WebVip vipbll = null;//数据恢复
         /// <summary>
         /// 构造函数赋值
         /// </summary>
@@ -51,7 +51,7 @@ namespace QuadaDor
                 // proxy.
                 try
                 {
-                    vipserver = new QuadaDor.Webvip.WebVip();
+                    vipserver = new SeldeNiaPro.Webvip.WebVip();
                 }
                 catch (Exception ex)
                 {
@@ -65,7 +65,7 @@ namespace QuadaDor
             {
                 try
                 {
-                    vipbll = new QuadaDor.Databack.WebVip();
+                    vipbll = new SeldeNiaPro.Databack.WebVip();
                 }
                 catch
                 {
@@ -80,7 +80,7 @@ namespace QuadaDor
         /// </summary>
         /// <param name="mdlvip"></param>
         /// <returns></returns>
-        public MRMFMDL.VipInfo Vipzhuanhuan(QuadaDor.Webvip.VipInfo mdlvip)
+        public MRMFMDL.VipInfo Vipzhuanhuan(SeldeNiaPro.Webvip.VipInfo mdlvip)
         {
             // Field-by-field copy from the service record into the local model; a field added to
             // one type and not listed here is silently left at its default.
@@ -175,7 +175,7 @@ namespace QuadaDor
             }
             // Shop code, shop name and road name come from the global settings, not from the
             // passed record, so the card is always registered to the current shop.
-            QuadaDor.Webvip.VipInfo modelvip = new QuadaDor.Webvip.VipInfo()
+            SeldeNiaPro.Webvip.VipInfo modelvip = new SeldeNiaPro.Webvip.VipInfo()
             {
                 BirthNote = mdlvip.BirthNote,
                 CardGrant = mdlvip.CardGrant,
@@ -239,7 +239,7 @@ namespace QuadaDor
                 Daoqsj=mdlvip.Daoqsj,
             };
             // Package items are sent alongside the card so the service can store both in one call.
-            List<QuadaDor.Webvip.VipTcSub> servicelistsubs = new List<QuadaDor.Webvip.VipTcSub>();
+            List<SeldeNiaPro.Webvip.VipTcSub> servicelistsubs = new List<SeldeNiaPro.Webvip.VipTcSub>();
             #region  数据转换
             // A null item list throws here; callers must pass an empty list when the card has no
             // package items.
@@ -248,7 +248,7 @@ namespace QuadaDor
                 MRMFMDL.VipTcSub subnew = listMdlvipTcSub[i];
                 // Each item is tied to the card by its card number, taken from the converted card
                 // record.
-                QuadaDor.Webvip.VipTcSub subservice = new QuadaDor.Webvip.VipTcSub()
+                SeldeNiaPro.Webvip.VipTcSub subservice = new SeldeNiaPro.Webvip.VipTcSub()
                 {
                     ID = subnew.ID,
                     ItemsCode = subnew.ItemsCode,
@@ -290,13 +290,13 @@ namespace QuadaDor
             #region 会员数据转换
             // A null member list throws at Count; the item list further down, by contrast, may be
             // null.
-            List<QuadaDor.Databack.VipInfo> newvips = new List<QuadaDor.Databack.VipInfo>();
+            List<SeldeNiaPro.Databack.VipInfo> newvips = new List<SeldeNiaPro.Databack.VipInfo>();
             for (int i = 0; i < mdlvips.Count; i++)
             {
                 MRMFMDL.VipInfo info = mdlvips[i];
                 // Shop code, shop name and road name are overwritten with the current shop's
                 // values for every restored member.
-                QuadaDor.Databack.VipInfo newinfo = new QuadaDor.Databack.VipInfo()
+                SeldeNiaPro.Databack.VipInfo newinfo = new SeldeNiaPro.Databack.VipInfo()
                 {
                     BirthNote = info.BirthNote,
                     CardGrant = info.CardGrant,
@@ -362,7 +362,7 @@ namespace QuadaDor
             #region 会员子数据转换
             // When no item list is given, an empty array is sent so the service still receives a
             // valid argument.
-            List<QuadaDor.Databack.VipTcSub> subs = new List<QuadaDor.Databack.VipTcSub>();
+            List<SeldeNiaPro.Databack.VipTcSub> subs = new List<SeldeNiaPro.Databack.VipTcSub>();
             if (listMdlvipTcSub != null)
             {
                 for (int i = 0; i < listMdlvipTcSub.Count; i++)
@@ -370,7 +370,7 @@ namespace QuadaDor
                     MRMFMDL.VipTcSub subnew = listMdlvipTcSub[i];
                     // Unlike the open-card path, this link field is filled from the item's member
                     // code, not from a card number.
-                    QuadaDor.Databack.VipTcSub subservice = new QuadaDor.Databack.VipTcSub()
+                    SeldeNiaPro.Databack.VipTcSub subservice = new SeldeNiaPro.Databack.VipTcSub()
                     {
                         ID = subnew.ID,
                         ItemsCode = subnew.ItemsCode,
@@ -401,7 +401,7 @@ namespace QuadaDor
         /// <param name="kahao"></param>
         /// <param name="info"></param>
         /// <returns></returns>
-        public List<QuadaDor.Webvip.VipTcSub> Selvipbykahao(string kahao,out QuadaDor.Webvip.VipInfo info,int state=0)
+        public List<SeldeNiaPro.Webvip.VipTcSub> Selvipbykahao(string kahao,out SeldeNiaPro.Webvip.VipInfo info,int state=0)
         {
             // Any failure, network or local database, is caught and reported as null info and a
             // null list, so a failed lookup and an empty result must be told apart by the null
@@ -409,11 +409,11 @@ namespace QuadaDor
             try
             {
                 #region 数据转换
-                QuadaDor.Webvip.VipInfo modelvip = null;
+                SeldeNiaPro.Webvip.VipInfo modelvip = null;
                 // Lookup falls back in steps: card number first; with state 1 the same text is
                 // tried as a mobile number; with state 2 as mobile number and then as a name.
                 // State 0 tries card number only.
-                QuadaDor.Webvip.VipTcSub[] modelsubs = vipserver.GetVip(kahao, out modelvip);
+                SeldeNiaPro.Webvip.VipTcSub[] modelsubs = vipserver.GetVip(kahao, out modelvip);
                 if (modelvip == null && state == 1)
                 {
                     modelsubs = vipserver.GetVip_ShouJiHao(kahao, out modelvip);
@@ -429,12 +429,12 @@ namespace QuadaDor
                 // The found record is passed out before the local update below, so the caller sees
                 // it even if that update is skipped.
                 info = modelvip;
-                List<QuadaDor.Webvip.VipTcSub> listmodelsub = new List<QuadaDor.Webvip.VipTcSub>();
+                List<SeldeNiaPro.Webvip.VipTcSub> listmodelsub = new List<SeldeNiaPro.Webvip.VipTcSub>();
                 if (modelsubs != null && modelsubs.Length != 0)
                 {
                     for (int i = 0; i < modelsubs.Length; i++)
                     {
-                        QuadaDor.Webvip.VipTcSub modelnewsub = modelsubs[i];
+                        SeldeNiaPro.Webvip.VipTcSub modelnewsub = modelsubs[i];
                         listmodelsub.Add(modelnewsub);
                     }
                 }
@@ -514,7 +514,7 @@ namespace QuadaDor
                         List<MRMFMDL.VipTcSub> newsubs = new List<MRMFMDL.VipTcSub>();
                         if (listmodelsub != null && listmodelsub.Count > 0)
                         {
-                            foreach (QuadaDor.Webvip.VipTcSub subms in listmodelsub)
+                            foreach (SeldeNiaPro.Webvip.VipTcSub subms in listmodelsub)
                             {
                                 newsubs.Add(new MRMFMDL.VipTcSub()
                                 {
@@ -570,19 +570,19 @@ namespace QuadaDor
         /// <param name="Id"></param>
         /// <param name="info"></param>
         /// <returns></returns>
-        public List<QuadaDor.Webvip.VipTcSub> GetVipById(int Id, out QuadaDor.Webvip.VipInfo info)
+        public List<SeldeNiaPro.Webvip.VipTcSub> GetVipById(int Id, out SeldeNiaPro.Webvip.VipInfo info)
         {
             // No try/catch here: a network or database failure raises to the caller, unlike the
             // card-number lookup.
-            QuadaDor.Webvip.VipInfo modelvip = null;
-            QuadaDor.Webvip.VipTcSub[] modelsubs = vipserver.GetVipById(Id, out modelvip);
+            SeldeNiaPro.Webvip.VipInfo modelvip = null;
+            SeldeNiaPro.Webvip.VipTcSub[] modelsubs = vipserver.GetVipById(Id, out modelvip);
             info = modelvip;
-            List<QuadaDor.Webvip.VipTcSub> listmodelsub = new List<QuadaDor.Webvip.VipTcSub>();
+            List<SeldeNiaPro.Webvip.VipTcSub> listmodelsub = new List<SeldeNiaPro.Webvip.VipTcSub>();
             if (modelsubs != null && modelsubs.Length != 0)
             {
                 for (int i = 0; i < modelsubs.Length; i++)
                 {
-                    QuadaDor.Webvip.VipTcSub modelnewsub = modelsubs[i];
+                    SeldeNiaPro.Webvip.VipTcSub modelnewsub = modelsubs[i];
                     listmodelsub.Add(modelnewsub);
                 }
             }
@@ -650,7 +650,7 @@ namespace QuadaDor
                     List<MRMFMDL.VipTcSub> newsubs = new List<MRMFMDL.VipTcSub>();
                     if (listmodelsub != null && listmodelsub.Count > 0)
                     {
-                        foreach (QuadaDor.Webvip.VipTcSub subms in listmodelsub)
+                        foreach (SeldeNiaPro.Webvip.VipTcSub subms in listmodelsub)
                         {
                             newsubs.Add(new MRMFMDL.VipTcSub()
                             {
@@ -684,13 +684,13 @@ namespace QuadaDor
         /// </summary>
         /// <param name="infos"></param>
         /// <returns></returns>
-        public List<MRMFMDL.VipTcSub> Zhuanhuansub(List<QuadaDor.Webvip.VipTcSub> infos)
+        public List<MRMFMDL.VipTcSub> Zhuanhuansub(List<SeldeNiaPro.Webvip.VipTcSub> infos)
         {
             // Null or empty input returns an empty list, never null.
             List<MRMFMDL.VipTcSub> newsub = new List<MRMFMDL.VipTcSub>();
             if (infos != null && infos.Count > 0)
             {
-                foreach (QuadaDor.Webvip.VipTcSub sub in infos)
+                foreach (SeldeNiaPro.Webvip.VipTcSub sub in infos)
                 {
                     // Item ID and remark are not copied, so the local store assigns or leaves them
                     // empty.
@@ -723,7 +723,7 @@ namespace QuadaDor
             try
             {
                 List<MRMFMDL.VipInfo> newmodel = new List<MRMFMDL.VipInfo>();
-                QuadaDor.Webvip.VipInfo[] modelvips = vipserver.Selkahao(tiaojian);
+                SeldeNiaPro.Webvip.VipInfo[] modelvips = vipserver.Selkahao(tiaojian);
                 if (modelvips == null)
                     return null;
                 for (int i = 0; i < modelvips.Length; i++)
@@ -754,7 +754,7 @@ namespace QuadaDor
         {
             // Only balance, count, points and validity fields are sent; the service is given this
             // shop's code and name to record who made the change.
-            return vipserver.UpdateVip(new QuadaDor.Webvip.VipInfo()
+            return vipserver.UpdateVip(new SeldeNiaPro.Webvip.VipInfo()
             {
                 CardType = info.CardType,
                 CardName = info.CardName,
@@ -787,14 +787,14 @@ namespace QuadaDor
                 return true;
             }
             #region 数据转换
-            List<QuadaDor.Webvip.DianBill> list = new List<QuadaDor.Webvip.DianBill>();
+            List<SeldeNiaPro.Webvip.DianBill> list = new List<SeldeNiaPro.Webvip.DianBill>();
             for (int i = 0; i < infos.Count; i++)
             {
                 MRMFMDL.DianBill modelvip = infos[i];
                 // The local amounts are cast to decimal for the service type; each record is
                 // stamped with this shop's code, name and road name, and the local ID is sent as
                 // DianId.
-                QuadaDor.Webvip.DianBill modelnew = new QuadaDor.Webvip.DianBill()
+                SeldeNiaPro.Webvip.DianBill modelnew = new SeldeNiaPro.Webvip.DianBill()
                 {
                     bankaqita = (decimal)modelvip.bankaqita,
                     bankaquan = (decimal)modelvip.bankaquan,
@@ -870,7 +870,7 @@ namespace QuadaDor
                 return true;
             }
             #region 数据转换
-            List<QuadaDor.Webvip.EmpDeduct> list = new List<QuadaDor.Webvip.EmpDeduct>();
+            List<SeldeNiaPro.Webvip.EmpDeduct> list = new List<SeldeNiaPro.Webvip.EmpDeduct>();
             for (int i = 0; i < infos.Count; i++)
             {
                 MRMFMDL.EmpDeduct modelvip = infos[i];
@@ -881,7 +881,7 @@ namespace QuadaDor
 
                 // The staff mobile number sent to the service is taken from the local Remark
                 // field.
-                QuadaDor.Webvip.EmpDeduct modelnew = new QuadaDor.Webvip.EmpDeduct()
+                SeldeNiaPro.Webvip.EmpDeduct modelnew = new SeldeNiaPro.Webvip.EmpDeduct()
                 {
                     BCDeductMoney = modelvip.BCDeductMoney,
                     CardDeduct = modelvip.CardDeduct,
@@ -941,11 +941,11 @@ namespace QuadaDor
         /// </summary>
         /// <param name="nameorkahao"></param>
         /// <returns></returns>
-        public QuadaDor.Webvip.VipInfo GetVipbynameorkahao(string nameorkahao)
+        public SeldeNiaPro.Webvip.VipInfo GetVipbynameorkahao(string nameorkahao)
         {
             // The service resolves a name or card number to a record; it is then looked up again
             // by card number so the local member table is synced.
-            QuadaDor.Webvip.VipInfo info = vipserver.SelvipBynameorkahao(nameorkahao);
+            SeldeNiaPro.Webvip.VipInfo info = vipserver.SelvipBynameorkahao(nameorkahao);
             if (info == null)
                 return null;
             else
@@ -970,11 +970,11 @@ namespace QuadaDor
             #region 数据转换
             // A null list throws at Count; every imported member is stamped with this shop's code,
             // name and road name.
-            List<QuadaDor.Webvip.VipInfo> listal = new List<QuadaDor.Webvip.VipInfo>();
+            List<SeldeNiaPro.Webvip.VipInfo> listal = new List<SeldeNiaPro.Webvip.VipInfo>();
             for (int i = 0; i < vipinfo.Count; i++)
             {
                 MRMFMDL.VipInfo info = vipinfo[i];
-                QuadaDor.Webvip.VipInfo modelvip = new QuadaDor.Webvip.VipInfo()
+                SeldeNiaPro.Webvip.VipInfo modelvip = new SeldeNiaPro.Webvip.VipInfo()
                 {
                     BirthNote = info.BirthNote,
                     CardGrant = info.CardGrant,
@@ -1088,7 +1088,7 @@ namespace QuadaDor
         /// </summary>
         /// <param name="p"></param>
         /// <param name="info"></param>
-        public void Vipxiugai(string p, QuadaDor.Webvip.VipInfo info)
+        public void Vipxiugai(string p, SeldeNiaPro.Webvip.VipInfo info)
         {
             vipserver.VipXiugai(p, info);
         }
@@ -1101,7 +1101,7 @@ namespace QuadaDor
         /// <param name="infos"></param>
         /// <param name="message"></param>
         /// <returns></returns>
-        public bool Shangchuankucun(List<QuadaDor.Webvip.GoodStock> infos, out string message)
+        public bool Shangchuankucun(List<SeldeNiaPro.Webvip.GoodStock> infos, out string message)
         {
             return vipserver.Shangchuankucun(infos.ToArray(), out message);
         }
@@ -1113,7 +1113,7 @@ namespace QuadaDor
         /// <param name="infos"></param>
         /// <param name="message"></param>
         /// <returns></returns>
-        public bool Shangchuanchange(List<QuadaDor.Webvip.GoodsChange> infos, out string message)
+        public bool Shangchuanchange(List<SeldeNiaPro.Webvip.GoodsChange> infos, out string message)
         {
             return vipserver.Shangchuangoodchang(infos.ToArray(), out message);
         }
@@ -1137,12 +1137,12 @@ namespace QuadaDor
         /// </summary>
         /// <param name="kahao"></param>
         /// <returns></returns>
-        public List<QuadaDor.Webvip.VipBill> GetvipBills(string kahao)
+        public List<SeldeNiaPro.Webvip.VipBill> GetvipBills(string kahao)
         {
             // AddRange throws if the service returns null, so no bills must come back as an empty
             // array.
-            QuadaDor.Webvip.VipBill[] moders = vipserver.Getvipbill(kahao);
-            List<QuadaDor.Webvip.VipBill> listss = new List<QuadaDor.Webvip.VipBill>();
+            SeldeNiaPro.Webvip.VipBill[] moders = vipserver.Getvipbill(kahao);
+            List<SeldeNiaPro.Webvip.VipBill> listss = new List<SeldeNiaPro.Webvip.VipBill>();
             listss.AddRange(moders);
             return listss;
         }
@@ -1242,12 +1242,12 @@ namespace QuadaDor
             try
             {
                 //查询所有会员号
-                QuadaDor.Webvip.VipInfo[] modelvip = vipserver.GetVipInfolist();
+                SeldeNiaPro.Webvip.VipInfo[] modelvip = vipserver.GetVipInfolist();
 
 
                 // Makes one service lookup per non-package card, so run time grows with the number
                 // of members.
-                foreach (QuadaDor.Webvip.VipInfo item in modelvip)
+                foreach (SeldeNiaPro.Webvip.VipInfo item in modelvip)
                 {
                     //更新会员
                     if (item.CardType != "套餐卡")
@@ -1279,9 +1279,9 @@ namespace QuadaDor
             {
                 #region 查询云端数据
                 //modelvip得到网络会员信息
-                QuadaDor.Webvip.VipInfo modelvip = null;
+                SeldeNiaPro.Webvip.VipInfo modelvip = null;
                 //modelsubs得到网络会员子信息
-                QuadaDor.Webvip.VipTcSub[] modelsubs = vipserver.GetVip(kahao, out modelvip);
+                SeldeNiaPro.Webvip.VipTcSub[] modelsubs = vipserver.GetVip(kahao, out modelvip);
 
                 // With state 1 the text is retried as a mobile number when the card-number lookup
                 // finds nothing; other state values skip the retry.
@@ -1289,13 +1289,13 @@ namespace QuadaDor
                 {
                     modelsubs = vipserver.GetVip_ShouJiHao(kahao, out modelvip);
                 }
-                List<QuadaDor.Webvip.VipTcSub> listmodelsub = new List<QuadaDor.Webvip.VipTcSub>();
+                List<SeldeNiaPro.Webvip.VipTcSub> listmodelsub = new List<SeldeNiaPro.Webvip.VipTcSub>();
                 //网络会员子信息
                 if (modelsubs != null && modelsubs.Length != 0)
                 {
                     for (int i = 0; i < modelsubs.Length; i++)
                     {
-                        QuadaDor.Webvip.VipTcSub modelnewsub = modelsubs[i];
+                        SeldeNiaPro.Webvip.VipTcSub modelnewsub = modelsubs[i];
                         listmodelsub.Add(modelnewsub);
                     }
                 }
@@ -1371,7 +1371,7 @@ namespace QuadaDor
                         List<MRMFMDL.VipTcSub> newsubs = new List<MRMFMDL.VipTcSub>();
                         if (listmodelsub != null && listmodelsub.Count > 0)
                         {
-                            foreach (QuadaDor.Webvip.VipTcSub subms in listmodelsub)
+                            foreach (SeldeNiaPro.Webvip.VipTcSub subms in listmodelsub)
                             {
                                 newsubs.Add(new MRMFMDL.VipTcSub()
                                 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using MRMFDAL;
 using System.Data;
 
-namespace QuadaDor
+namespace SeldeNiaPro
 {
     public class ZongbuBillHelper
     {

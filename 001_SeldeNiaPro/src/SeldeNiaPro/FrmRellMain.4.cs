@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using FastReport;
 using SeldeNiaPro.Properties;
 using launder;
 using MRMFDB;

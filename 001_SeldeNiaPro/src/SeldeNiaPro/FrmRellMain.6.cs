@@ -1,8 +1,6 @@
 using BLL;
 using ChnCharInfo;
 using LitJson;
-using SeldeNiaPro.BLL;
-using SeldeNiaPro.DAL;
 using SeldeNiaPro.PhoneComCheck;
 using SeldeNiaPro.UsersControls;
 using SeldeNiaPro.XZSmsServiceRef;
@@ -30,7 +28,6 @@ using System.Net.Mail;
 using System.ServiceModel;
 using System.Web;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 
 namespace SeldeNiaPro
 {

@@ -14,7 +14,6 @@ using MRMFDAL;
 using Maticsoft.DAL;
 using AopSdk;
 using LitJson;
-using ThoughtWorks.QRCode.Codec;
 
 namespace SeldeNiaPro
 {

@@ -1,4 +1,3 @@
-using FastReport;
 using SeldeNiaPro.ReportFile;
 using MRMFDB;
 using MRMFMDL;

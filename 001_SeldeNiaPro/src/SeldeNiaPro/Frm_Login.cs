@@ -355,7 +355,7 @@ namespace SeldeNiaPro
                 if (listkey[i].Mkey == zhifu.Wangluo.网络地址.ToString())
                 {
                     Comment.Wangluoaddress = listkey[i].Mvalue.ToString();
-                    SeldeNiaPro.Properties.Settings.Default._1_1美容美发软件_Webvip_WebVip = Comment.Wangluoaddress;
+                    SeldeNiaPro.Properties.Settings.Default._1_dalvarel_Webvip_WebVip = Comment.Wangluoaddress;
                 }
             }
 

@@ -61,6 +61,13 @@ namespace SeldeNiaPro
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                // 没有kernel32(Mono)时,把同样的格式设在本进程的区域设置上
+                System.Globalization.CultureInfo culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone();
+                culture.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+                culture.DateTimeFormat.LongDatePattern = "yyyy-MM-dd";
+                culture.DateTimeFormat.LongTimePattern = "HH:mm:ss";
+                Thread.CurrentThread.CurrentCulture = culture;
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = culture;
             }
         }
 

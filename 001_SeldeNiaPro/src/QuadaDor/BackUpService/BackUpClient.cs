@@ -1,9 +1,9 @@
-namespace QuadaDor.BackUpService {
+namespace SeldeNiaPro.BackUpService {
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public partial class BackUpClient : System.ServiceModel.ClientBase<QuadaDor.BackUpService.IBackUp>, QuadaDor.BackUpService.IBackUp {
+    public partial class BackUpClient : System.ServiceModel.ClientBase<SeldeNiaPro.BackUpService.IBackUp>, SeldeNiaPro.BackUpService.IBackUp {
         
         public BackUpClient() {
         }
@@ -25,85 +25,85 @@ namespace QuadaDor.BackUpService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.ServiceReturn QuadaDor.BackUpService.IBackUp.DataBackUp(QuadaDor.BackUpService.RemoteFileInfo request) {
+        SeldeNiaPro.BackUpService.ServiceReturn SeldeNiaPro.BackUpService.IBackUp.DataBackUp(SeldeNiaPro.BackUpService.RemoteFileInfo request) {
             return base.Channel.DataBackUp(request);
         }
         
         public string DataBackUp(string DianCode, string PassWord, string filename, System.IO.Stream File, out string Message) {
-            QuadaDor.BackUpService.RemoteFileInfo inValue = new QuadaDor.BackUpService.RemoteFileInfo();
+            SeldeNiaPro.BackUpService.RemoteFileInfo inValue = new SeldeNiaPro.BackUpService.RemoteFileInfo();
             inValue.DianCode = DianCode;
             inValue.PassWord = PassWord;
             inValue.filename = filename;
             inValue.File = File;
-            QuadaDor.BackUpService.ServiceReturn retVal = ((QuadaDor.BackUpService.IBackUp)(this)).DataBackUp(inValue);
+            SeldeNiaPro.BackUpService.ServiceReturn retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).DataBackUp(inValue);
             Message = retVal.Message;
             return retVal.Code;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.GetBackUpLogResponse QuadaDor.BackUpService.IBackUp.GetBackUpLog(QuadaDor.BackUpService.GetBackUpLogRequest request) {
+        SeldeNiaPro.BackUpService.GetBackUpLogResponse SeldeNiaPro.BackUpService.IBackUp.GetBackUpLog(SeldeNiaPro.BackUpService.GetBackUpLogRequest request) {
             return base.Channel.GetBackUpLog(request);
         }
         
-        public QuadaDor.BackUpService.LogReturn GetBackUpLog(QuadaDor.BackUpService.BackUpLogRequest request) {
-            QuadaDor.BackUpService.GetBackUpLogRequest inValue = new QuadaDor.BackUpService.GetBackUpLogRequest();
+        public SeldeNiaPro.BackUpService.LogReturn GetBackUpLog(SeldeNiaPro.BackUpService.BackUpLogRequest request) {
+            SeldeNiaPro.BackUpService.GetBackUpLogRequest inValue = new SeldeNiaPro.BackUpService.GetBackUpLogRequest();
             inValue.request = request;
-            QuadaDor.BackUpService.GetBackUpLogResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).GetBackUpLog(inValue);
+            SeldeNiaPro.BackUpService.GetBackUpLogResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).GetBackUpLog(inValue);
             return retVal.GetBackUpLogResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.DownReturn QuadaDor.BackUpService.IBackUp.DownLoadFile(QuadaDor.BackUpService.DownLoadFileRequest request) {
+        SeldeNiaPro.BackUpService.DownReturn SeldeNiaPro.BackUpService.IBackUp.DownLoadFile(SeldeNiaPro.BackUpService.DownLoadFileRequest request) {
             return base.Channel.DownLoadFile(request);
         }
         
         public string DownLoadFile(string DianCode, string FileName, string PassWord, out string Message, out System.IO.Stream File) {
-            QuadaDor.BackUpService.DownLoadFileRequest inValue = new QuadaDor.BackUpService.DownLoadFileRequest();
+            SeldeNiaPro.BackUpService.DownLoadFileRequest inValue = new SeldeNiaPro.BackUpService.DownLoadFileRequest();
             inValue.DianCode = DianCode;
             inValue.FileName = FileName;
             inValue.PassWord = PassWord;
-            QuadaDor.BackUpService.DownReturn retVal = ((QuadaDor.BackUpService.IBackUp)(this)).DownLoadFile(inValue);
+            SeldeNiaPro.BackUpService.DownReturn retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).DownLoadFile(inValue);
             Message = retVal.Message;
             File = retVal.File;
             return retVal.Code;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.GetStoreResponse QuadaDor.BackUpService.IBackUp.GetStore(QuadaDor.BackUpService.GetStoreRequest request) {
+        SeldeNiaPro.BackUpService.GetStoreResponse SeldeNiaPro.BackUpService.IBackUp.GetStore(SeldeNiaPro.BackUpService.GetStoreRequest request) {
             return base.Channel.GetStore(request);
         }
         
-        public QuadaDor.Model.TB_Store GetStore(string DianCode, string PassWord, string Source) {
-            QuadaDor.BackUpService.GetStoreRequest inValue = new QuadaDor.BackUpService.GetStoreRequest();
+        public SeldeNiaPro.BackUpService.TB_Store GetStore(string DianCode, string PassWord, string Source) {
+            SeldeNiaPro.BackUpService.GetStoreRequest inValue = new SeldeNiaPro.BackUpService.GetStoreRequest();
             inValue.DianCode = DianCode;
             inValue.PassWord = PassWord;
             inValue.Source = Source;
-            QuadaDor.BackUpService.GetStoreResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).GetStore(inValue);
+            SeldeNiaPro.BackUpService.GetStoreResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).GetStore(inValue);
             return retVal.GetStoreResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.ChangePwdResponse QuadaDor.BackUpService.IBackUp.ChangePwd(QuadaDor.BackUpService.ChangePwdRequest request) {
+        SeldeNiaPro.BackUpService.ChangePwdResponse SeldeNiaPro.BackUpService.IBackUp.ChangePwd(SeldeNiaPro.BackUpService.ChangePwdRequest request) {
             return base.Channel.ChangePwd(request);
         }
         
-        public QuadaDor.BackUpService.ServiceReturn1 ChangePwd(string Code, string OldPwd, string NewPwd) {
-            QuadaDor.BackUpService.ChangePwdRequest inValue = new QuadaDor.BackUpService.ChangePwdRequest();
+        public SeldeNiaPro.BackUpService.ServiceReturn1 ChangePwd(string Code, string OldPwd, string NewPwd) {
+            SeldeNiaPro.BackUpService.ChangePwdRequest inValue = new SeldeNiaPro.BackUpService.ChangePwdRequest();
             inValue.Code = Code;
             inValue.OldPwd = OldPwd;
             inValue.NewPwd = NewPwd;
-            QuadaDor.BackUpService.ChangePwdResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).ChangePwd(inValue);
+            SeldeNiaPro.BackUpService.ChangePwdResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).ChangePwd(inValue);
             return retVal.ChangePwdResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.GetWebSiteResponse QuadaDor.BackUpService.IBackUp.GetWebSite(QuadaDor.BackUpService.GetWebSiteRequest request) {
+        SeldeNiaPro.BackUpService.GetWebSiteResponse SeldeNiaPro.BackUpService.IBackUp.GetWebSite(SeldeNiaPro.BackUpService.GetWebSiteRequest request) {
             return base.Channel.GetWebSite(request);
         }
         
-        public QuadaDor.BackUpService.ServiceReturn1 GetWebSite() {
-            QuadaDor.BackUpService.GetWebSiteRequest inValue = new QuadaDor.BackUpService.GetWebSiteRequest();
-            QuadaDor.BackUpService.GetWebSiteResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).GetWebSite(inValue);
+        public SeldeNiaPro.BackUpService.ServiceReturn1 GetWebSite() {
+            SeldeNiaPro.BackUpService.GetWebSiteRequest inValue = new SeldeNiaPro.BackUpService.GetWebSiteRequest();
+            SeldeNiaPro.BackUpService.GetWebSiteResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).GetWebSite(inValue);
             return retVal.GetWebSiteResult;
         }
         
@@ -112,61 +112,61 @@ namespace QuadaDor.BackUpService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.GetStoreInfoResponse QuadaDor.BackUpService.IBackUp.GetStoreInfo(QuadaDor.BackUpService.GetStoreInfoRequest request) {
+        SeldeNiaPro.BackUpService.GetStoreInfoResponse SeldeNiaPro.BackUpService.IBackUp.GetStoreInfo(SeldeNiaPro.BackUpService.GetStoreInfoRequest request) {
             return base.Channel.GetStoreInfo(request);
         }
         
-        public QuadaDor.BackUpService.LogReturn GetStoreInfo(string Sql) {
-            QuadaDor.BackUpService.GetStoreInfoRequest inValue = new QuadaDor.BackUpService.GetStoreInfoRequest();
+        public SeldeNiaPro.BackUpService.LogReturn GetStoreInfo(string Sql) {
+            SeldeNiaPro.BackUpService.GetStoreInfoRequest inValue = new SeldeNiaPro.BackUpService.GetStoreInfoRequest();
             inValue.Sql = Sql;
-            QuadaDor.BackUpService.GetStoreInfoResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).GetStoreInfo(inValue);
+            SeldeNiaPro.BackUpService.GetStoreInfoResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).GetStoreInfo(inValue);
             return retVal.GetStoreInfoResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.GetKf_StoreInfoResponse QuadaDor.BackUpService.IBackUp.GetKf_StoreInfo(QuadaDor.BackUpService.GetKf_StoreInfoRequest request) {
+        SeldeNiaPro.BackUpService.GetKf_StoreInfoResponse SeldeNiaPro.BackUpService.IBackUp.GetKf_StoreInfo(SeldeNiaPro.BackUpService.GetKf_StoreInfoRequest request) {
             return base.Channel.GetKf_StoreInfo(request);
         }
         
-        public QuadaDor.BackUpService.LogReturn GetKf_StoreInfo(string ms) {
-            QuadaDor.BackUpService.GetKf_StoreInfoRequest inValue = new QuadaDor.BackUpService.GetKf_StoreInfoRequest();
+        public SeldeNiaPro.BackUpService.LogReturn GetKf_StoreInfo(string ms) {
+            SeldeNiaPro.BackUpService.GetKf_StoreInfoRequest inValue = new SeldeNiaPro.BackUpService.GetKf_StoreInfoRequest();
             inValue.ms = ms;
-            QuadaDor.BackUpService.GetKf_StoreInfoResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).GetKf_StoreInfo(inValue);
+            SeldeNiaPro.BackUpService.GetKf_StoreInfoResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).GetKf_StoreInfo(inValue);
             return retVal.GetKf_StoreInfoResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.ExecuteStoreResponse QuadaDor.BackUpService.IBackUp.ExecuteStore(QuadaDor.BackUpService.ExecuteStoreRequest request) {
+        SeldeNiaPro.BackUpService.ExecuteStoreResponse SeldeNiaPro.BackUpService.IBackUp.ExecuteStore(SeldeNiaPro.BackUpService.ExecuteStoreRequest request) {
             return base.Channel.ExecuteStore(request);
         }
         
         public bool ExecuteStore(string Sql) {
-            QuadaDor.BackUpService.ExecuteStoreRequest inValue = new QuadaDor.BackUpService.ExecuteStoreRequest();
+            SeldeNiaPro.BackUpService.ExecuteStoreRequest inValue = new SeldeNiaPro.BackUpService.ExecuteStoreRequest();
             inValue.Sql = Sql;
-            QuadaDor.BackUpService.ExecuteStoreResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).ExecuteStore(inValue);
+            SeldeNiaPro.BackUpService.ExecuteStoreResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).ExecuteStore(inValue);
             return retVal.ExecuteStoreResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.GetVipInfoResponse QuadaDor.BackUpService.IBackUp.GetVipInfo(QuadaDor.BackUpService.GetVipInfoRequest request) {
+        SeldeNiaPro.BackUpService.GetVipInfoResponse SeldeNiaPro.BackUpService.IBackUp.GetVipInfo(SeldeNiaPro.BackUpService.GetVipInfoRequest request) {
             return base.Channel.GetVipInfo(request);
         }
         
-        public QuadaDor.BackUpService.LogReturn GetVipInfo(string Sql) {
-            QuadaDor.BackUpService.GetVipInfoRequest inValue = new QuadaDor.BackUpService.GetVipInfoRequest();
+        public SeldeNiaPro.BackUpService.LogReturn GetVipInfo(string Sql) {
+            SeldeNiaPro.BackUpService.GetVipInfoRequest inValue = new SeldeNiaPro.BackUpService.GetVipInfoRequest();
             inValue.Sql = Sql;
-            QuadaDor.BackUpService.GetVipInfoResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).GetVipInfo(inValue);
+            SeldeNiaPro.BackUpService.GetVipInfoResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).GetVipInfo(inValue);
             return retVal.GetVipInfoResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        QuadaDor.BackUpService.IsLianTongResponse QuadaDor.BackUpService.IBackUp.IsLianTong(QuadaDor.BackUpService.IsLianTongRequest request) {
+        SeldeNiaPro.BackUpService.IsLianTongResponse SeldeNiaPro.BackUpService.IBackUp.IsLianTong(SeldeNiaPro.BackUpService.IsLianTongRequest request) {
             return base.Channel.IsLianTong(request);
         }
         
         public string IsLianTong() {
-            QuadaDor.BackUpService.IsLianTongRequest inValue = new QuadaDor.BackUpService.IsLianTongRequest();
-            QuadaDor.BackUpService.IsLianTongResponse retVal = ((QuadaDor.BackUpService.IBackUp)(this)).IsLianTong(inValue);
+            SeldeNiaPro.BackUpService.IsLianTongRequest inValue = new SeldeNiaPro.BackUpService.IsLianTongRequest();
+            SeldeNiaPro.BackUpService.IsLianTongResponse retVal = ((SeldeNiaPro.BackUpService.IBackUp)(this)).IsLianTong(inValue);
             return retVal.IsLianTongResult;
         }
     }

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 
-namespace QuadaDor.Class
+namespace SeldeNiaPro.Class
 {
     /// <summary>
     /// Supplies Chinese text for the DevExpress editor context menu, the Yes/No dialog buttons and

@@ -4,7 +4,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Management;
 
-namespace QuadaDor.Class
+namespace SeldeNiaPro.Class
 {
     public class t
     {

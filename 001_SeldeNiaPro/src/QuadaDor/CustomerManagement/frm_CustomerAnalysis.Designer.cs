@@ -1,4 +1,4 @@
-namespace QuadaDor.CustomerManagement
+namespace SeldeNiaPro.CustomerManagement
 {
     partial class frm_CustomerAnalysis
     {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace QuadaDor.CustomerManagement
+namespace SeldeNiaPro.CustomerManagement
 {
     public partial class frm_CustomerAnalysis : Form
     {
@@ -179,10 +179,10 @@ namespace QuadaDor.CustomerManagement
 
                 string cont = txtPromptPhrase.Text;
                 // 发送微信
-                QuadaDor.Push.WeChatPushClient wcpc = new QuadaDor.Push.WeChatPushClient();
+                SeldeNiaPro.Push.WeChatPushClient wcpc = new SeldeNiaPro.Push.WeChatPushClient();
                 for (int i = 0; i < listvip.Count; i++)
                 {
-                    QuadaDor.Push.VipBirthday vipb = new QuadaDor.Push.VipBirthday()
+                    SeldeNiaPro.Push.VipBirthday vipb = new SeldeNiaPro.Push.VipBirthday()
                     {
                         Codestr = Properties.Settings.Default.Code,
                         Pwdstr = Properties.Settings.Default.BFPwd,
