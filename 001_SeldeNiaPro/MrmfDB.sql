@@ -484,6 +484,13 @@ SELECT R.ID, R.VipCode, R.VipName, R.CardNum, R.CardName, R.CardType, V.VipMobil
   V.CreateID, V.CreateName, V.CreateTime
 FROM VipRecharge R LEFT JOIN VipInfo V ON V.VipCode = R.VipCode;
 
+-- V_EmpDeduct: the commission rows (EmpDeduct, its CreateTime is the day of the row) with the employee's name and mobile.
+CREATE VIEW V_EmpDeduct AS
+SELECT D.ID, D.EmpCode, E.EmpName, E.EmpMobile, D.DeductCode, D.TotalDeduct, D.CardDeduct, D.BCDeductMoney,
+  D.SaleDeduct, D.XfDeductMoney, D.ElseDeduct, D.ChongZhiMoney, D.ChongZhiTiCheng, D.DeductNote,
+  D.CreateID, D.CreateName, D.CreateTime, D.UpdateID, D.UpdateName, D.UpdateTime
+FROM EmpDeduct D INNER JOIN EmpInfo E ON E.EmpCode = D.EmpCode;
+
 INSERT INTO EmpInfo (EmpCode, EmpName, EmpSpell, EmpPwd, EmpMobile, EmpBirth, BirthNote, EmpAddress, EmpEntryTime, EmpLimits, EmpNote, CreateID, CreateName, CreateTime)
 VALUES ('001', '管理员', 'GLY', '123', '', '', '阳历', '', '2024-01-01 00:00:00',
   '软件设置/顾客结账/店内会员/会员办卡/会员充值/会员挂失/会员退卡/快捷消费/快捷退款/退卡记录/补卡记录/会员查询/口碑兑换/顾客分析/卡类设置/商品设置/服务设置/店内设置/员工设置/返利设置/数据管理/支付设置/备份设置/考勤设置/员工考勤/员工提成/考勤记录/提成记录/员工查询/提成核算/商品采购/采购退货/商品盘点/采购记录/退货记录/盘点记录/库存变动/库存设置/营业账目/单据管理/积分兑换/短信发送/日常提醒/点评管理/预约管理/日常收入/日常支出/推送补发/顾客管理/员工管理/商品管理/店内管理/管理员',

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Microsoft.Win32;
 using MRMFDAL;

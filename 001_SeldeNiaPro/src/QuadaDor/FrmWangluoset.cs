@@ -1,5 +1,4 @@
 using BLL;
-using SeldeNiaPro.SeldeNiaService360;
 using MRMFDAL;
 using MRMFMDL;
 using System;

@@ -11,13 +11,9 @@ using MRMFDAL;
 using MRMFMDL;
 
 using System.Net.NetworkInformation;
-using SeldeNiaPro.duanxin;
 using System.Data.OleDb;
-using SeldeNiaPro.GongGongMethod;
 using System.Linq;
 using SeldeNiaPro.Webvip;
-using SeldeNiaPro.wangluo.inter;
-using SeldeNiaPro.YueJieKou;
 using Maticsoft.DAL;
 using WxPayAPI;
 

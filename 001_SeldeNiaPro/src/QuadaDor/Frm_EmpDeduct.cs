@@ -1192,7 +1192,7 @@ namespace SeldeNiaPro
                     // until it is written here. All four money cells must hold parseable text,
                     // because a null cell makes decimal.Parse throw. ElseDeduct text such as "-15"
                     // parses as a negative here.
-                    var totalTC = decimal.Parse(DgvDeduct["XfDeductMoney", i].Value.ToString()) + decimal.Parse(DgvDeduct["BCDeductMoney", i].Value.ToString()) + decimal.Parse(DgvDeduct["ChongZhiMoney", i].Value.ToString()) + decimal.Parse(DgvDeduct["ElseDeduct", i].Value.ToString());
+                    var totalTC = decimal.Parse(DgvDeduct["XFDeductMoney", i].Value.ToString()) + decimal.Parse(DgvDeduct["BCDeductMoney", i].Value.ToString()) + decimal.Parse(DgvDeduct["ChongZhiMoney", i].Value.ToString()) + decimal.Parse(DgvDeduct["ElseDeduct", i].Value.ToString());
                     DgvDeduct["zongTiCheng", i].Value = totalTC.ToString("0.00");
                     // The footer sum reads the sign itself: text containing '-' is subtracted
                     // without its first character, and any other text is added.

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
-using SeldeNiaPro.JieSuan;
 using SeldeNiaPro.Frm_Add;
 using SeldeNiaPro.SomeClass;
 using SeldeNiaPro.Webvip;

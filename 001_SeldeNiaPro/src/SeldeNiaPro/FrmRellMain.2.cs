@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Management;
 using System.Diagnostics;
 using System.Threading;
-using AopSdk;
 using System.Security.Cryptography;
 using MRMFDAL;
 using System.Timers;

@@ -8,19 +8,14 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Drawing = System.Drawing;    
-using DevExpress.XtraEditors;
 using SeldeNiaPro.Frm_Add;
-using SeldeNiaPro.Frm_CZ;
-using SeldeNiaPro.Frm_Dlg;
 using SeldeNiaPro.Frm_Mar;
 using SeldeNiaPro.ReportFile;
 using SeldeNiaPro.Sms;
-using SeldeNiaPro.WangMart;
 using MRMFDAL;
 using MRMFDB;
 using MRMFMDL;
 using System.Data.OleDb;
-using com.alipay.api.response;
 
 namespace SeldeNiaPro
 {

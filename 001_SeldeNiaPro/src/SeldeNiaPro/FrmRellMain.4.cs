@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using SeldeNiaPro.Properties;
 using launder;
 using MRMFDB;

@@ -1,20 +1,6 @@
 using BLL;
-using ChnCharInfo;
-using LitJson;
-using SeldeNiaPro.PhoneComCheck;
 using SeldeNiaPro.UsersControls;
-using SeldeNiaPro.XZSmsServiceRef;
-using MRMFAPI;
-using MRMFSoft;
-using MRMFSoftPro.DAL;
-using MRMFSoftPro.MDL;
 using MyControls;
-using MyVip.BLL;
-using MyVip.MDL;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.SS.Util;
-using PwdPadOCXLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -128,6 +114,7 @@ namespace SeldeNiaPro
             this.礼品专区ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.联系我们ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.在线商城ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.网络设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label8 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
             this.短信发送 = new System.Windows.Forms.PictureBox();
@@ -735,6 +722,9 @@ namespace SeldeNiaPro
             this.备份设置ToolStripMenuItem.Size = new System.Drawing.Size(140, 22);
             this.备份设置ToolStripMenuItem.Text = "备份设置";
             this.备份设置ToolStripMenuItem.Click += new System.EventHandler(this.备份设置ToolStripMenuItem_Click);
+            this.你好ToolStripMenuItem.DropDownItems.Add(this.网络设置ToolStripMenuItem);
+            this.网络设置ToolStripMenuItem.Text = "网络设置";
+            this.网络设置ToolStripMenuItem.Click += new System.EventHandler(this.网络设置ToolStripMenuItem_Click);
             // 
             // 大家好ToolStripMenuItem
             // 

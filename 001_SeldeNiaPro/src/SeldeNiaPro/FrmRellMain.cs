@@ -1,8 +1,6 @@
 using BLL;
-using DevExpress.XtraEditors;
 using SeldeNiaPro.Push;
 using SeldeNiaPro.Webvip;
-using SeldeNiaPro.Xiaoshoutongji;
 using SeldeNiaPro.zhifu;
 using MRMFDAL;
 using MRMFDB;

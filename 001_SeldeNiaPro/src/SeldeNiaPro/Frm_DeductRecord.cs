@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MRMFDB;
 using MRMFDAL;
 using System.Drawing.Printing;
+using SeldeNiaPro.ReportFile;
 namespace SeldeNiaPro
 {
     public class Frm_DeductRecord : Form

@@ -293,6 +293,121 @@ namespace MRMFDAL
             return DbHelperOleDb.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 员工提成列表(EmpDeduct 与员工资料,视图 V_EmpDeduct);条件由调用处给出,可带 order by。
+        /// TotalPerformance(总业绩)由调用处按来源记录算出后写入
+        /// </summary>
+        public DataSet GetEmpDeductByView(string strWhere)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select V_EmpDeduct.*, 0 AS TotalPerformance FROM V_EmpDeduct ");
+            if (strWhere.Trim() != "")
+            {
+                strSql.Append(" where " + strWhere);
+            }
+            return DbHelperOleDb.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 员工提成列表,视图别名为 A(条件写 A.列名)
+        /// </summary>
+        public DataSet GetEmpDeductByViewNew(string strWhere)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select A.* FROM V_EmpDeduct A ");
+            if (strWhere.Trim() != "")
+            {
+                strSql.Append(" where " + strWhere);
+            }
+            return DbHelperOleDb.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 员工提成分页:strWhere 以 " where" 开头(已含日期范围);PageIndex 为第几页(从1起),
+        /// startRow 为该页第一行的行号(从1起),PageSize 为每页行数;EmpName 不为空时只取该员工。
+        /// 按时间从新到旧排列。endTime、startTime 与条件中的日期相同,不另作筛选
+        /// </summary>
+        public DataSet GetEmpDeductByView2(string strWhere, int PageIndex, int startRow, string endTime, int PageSize, string EmpName, string startTime)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * FROM V_EmpDeduct ");
+            strSql.Append(strWhere);
+            OleDbParameter[] parameters = new OleDbParameter[0];
+            if (!string.IsNullOrEmpty(EmpName))
+            {
+                strSql.Append(strWhere.Trim() == "" ? " where " : " and ");
+                strSql.Append("EmpName=@EmpName");
+                parameters = new OleDbParameter[] { new OleDbParameter("@EmpName", OleDbType.VarChar, 255) };
+                parameters[0].Value = EmpName;
+            }
+            strSql.Append(" order by CreateTime desc, ID desc");
+            DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
+            DataTable all = ds.Tables[0];
+            DataTable page = all.Clone();
+            int first = Math.Max(startRow, 1) - 1;
+            for (int i = first; i < all.Rows.Count && i < first + PageSize; i++)
+            {
+                page.ImportRow(all.Rows[i]);
+            }
+            DataSet result = new DataSet();
+            result.Tables.Add(page);
+            return result;
+        }
+
+        /// <summary>
+        /// 一个员工在时间范围内的每日提成记录(V_EmpDeduct),按时间排列
+        /// </summary>
+        public DataSet GetEmpDeductByCode(string EmpCode, DateTime start, DateTime end)
+        {
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@EmpCode", OleDbType.VarChar, 255),
+                    new OleDbParameter("@Start", OleDbType.Date),
+                    new OleDbParameter("@End", OleDbType.Date) };
+            parameters[0].Value = (object)EmpCode ?? DBNull.Value;
+            parameters[1].Value = start;
+            parameters[2].Value = end;
+            return DbHelperOleDb.Query("select * from V_EmpDeduct where EmpCode=@EmpCode and CreateTime between @Start and @End order by CreateTime", parameters);
+        }
+
+        /// <summary>
+        /// 员工在时间范围内作为提成人的办卡记录(VipInfo.DeductEmp 含 "编号/")
+        /// </summary>
+        public DataSet GetCardDeductList(string EmpCode, DateTime start, DateTime end)
+        {
+            return QueryByDeductEmp("select * from VipInfo where CreateTime between @Start and @End and Instr(DeductEmp, @EmpCode) > 0 order by CreateTime", EmpCode, start, end, 1);
+        }
+
+        /// <summary>
+        /// 员工在时间范围内作为提成人的充值记录(VipRecharge.DeductEmp 含 "编号/")
+        /// </summary>
+        public DataSet GetRechargeDeductList(string EmpCode, DateTime start, DateTime end)
+        {
+            return QueryByDeductEmp("select * from VipRecharge where CreateTime between @Start and @End and Instr(DeductEmp, @EmpCode) > 0 order by CreateTime", EmpCode, start, end, 1);
+        }
+
+        /// <summary>
+        /// 员工在时间范围内的消费明细(V_VipExpenseInfo,指定 AppointPerson、助理 ZlSer、洗助 XzCode 任一含 "编号/")
+        /// </summary>
+        public DataSet GetSaleDeductList(string EmpCode, DateTime start, DateTime end)
+        {
+            return QueryByDeductEmp("select * from V_VipExpenseInfo where CreateTime between @Start and @End and (Instr(AppointPerson, @EmpCode1) > 0 or Instr(ZlSer, @EmpCode2) > 0 or Instr(XzCode, @EmpCode3) > 0) order by CreateTime", EmpCode, start, end, 3);
+        }
+
+        private static DataSet QueryByDeductEmp(string sql, string EmpCode, DateTime start, DateTime end, int codeCount)
+        {
+            OleDbParameter[] parameters = new OleDbParameter[2 + codeCount];
+            parameters[0] = new OleDbParameter("@Start", OleDbType.Date);
+            parameters[0].Value = start;
+            parameters[1] = new OleDbParameter("@End", OleDbType.Date);
+            parameters[1].Value = end;
+            for (int i = 0; i < codeCount; i++)
+            {
+                parameters[2 + i] = new OleDbParameter("@EmpCode" + (i + 1), OleDbType.VarChar, 255);
+                parameters[2 + i].Value = (EmpCode ?? "") + "/";
+            }
+            return DbHelperOleDb.Query(sql, parameters);
+        }
+
         #endregion  BasicMethod
     }
 }

@@ -920,6 +920,36 @@ namespace MRMFDAL
         }
 
         /// <summary>
+        /// 按类别和关键字查商品(V_Goods_SortInfo,带类别名称):sortCode 不为空时只要该类别的,
+        /// key 不为空时只要编号、名称或简拼含 key 的。按 ID 排序
+        /// </summary>
+        public DataSet GetListByView(string sortCode, string key)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append("select * from V_Goods_SortInfo where 1=1");
+            if (!string.IsNullOrEmpty(sortCode))
+            {
+                strSql.Append(" and SortCode=@SortCode");
+                OleDbParameter sort = new OleDbParameter("@SortCode", OleDbType.VarChar, 255);
+                sort.Value = sortCode;
+                parameters.Add(sort);
+            }
+            if (!string.IsNullOrEmpty(key))
+            {
+                strSql.Append(" and (GoodsCode like @GoodsCode or GoodsName like @GoodsName or GoodsSpell like @GoodsSpell)");
+                foreach (string name in new string[] { "@GoodsCode", "@GoodsName", "@GoodsSpell" })
+                {
+                    OleDbParameter like = new OleDbParameter(name, OleDbType.VarChar, 255);
+                    like.Value = "%" + key + "%";
+                    parameters.Add(like);
+                }
+            }
+            strSql.Append(" order by ID");
+            return DbHelperOleDb.Query(strSql.ToString(), parameters.ToArray());
+        }
+
+        /// <summary>
         /// 返回全部商品
         /// </summary>
         /// <returns></returns>

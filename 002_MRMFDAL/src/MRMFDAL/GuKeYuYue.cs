@@ -136,6 +136,70 @@ namespace MRMFDAL
             return DbHelperOleDb.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add(MRMFMDL.GuKeYuYue model)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("insert into GuKeYuYue(");
+            strSql.Append("GuKeName,GuKePhone,PaiXuDate,Zidongfaduanxin,Zidongfashijian,Remark,CreateID,CreateName,CreateTime)");
+            strSql.Append(" values (");
+            strSql.Append("@GuKeName,@GuKePhone,@PaiXuDate,@Zidongfaduanxin,@Zidongfashijian,@Remark,@CreateID,@CreateName,@CreateTime)");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@GuKeName", OleDbType.VarChar, 255),
+                    new OleDbParameter("@GuKePhone", OleDbType.VarChar, 255),
+                    new OleDbParameter("@PaiXuDate", OleDbType.Date),
+                    new OleDbParameter("@Zidongfaduanxin", OleDbType.VarChar, 255),
+                    new OleDbParameter("@Zidongfashijian", OleDbType.Date),
+                    new OleDbParameter("@Remark", OleDbType.VarChar, 255),
+                    new OleDbParameter("@CreateID", OleDbType.VarChar, 255),
+                    new OleDbParameter("@CreateName", OleDbType.VarChar, 255),
+                    new OleDbParameter("@CreateTime", OleDbType.Date) };
+            parameters[0].Value = (object)model.GuKeName ?? DBNull.Value;
+            parameters[1].Value = (object)model.GuKePhone ?? DBNull.Value;
+            parameters[2].Value = (object)model.PaiXuDate ?? DBNull.Value;
+            parameters[3].Value = (object)model.Zidongfaduanxin ?? DBNull.Value;
+            parameters[4].Value = (object)model.Zidongfashijian ?? DBNull.Value;
+            parameters[5].Value = (object)model.Remark ?? DBNull.Value;
+            parameters[6].Value = (object)model.CreateID ?? DBNull.Value;
+            parameters[7].Value = (object)model.CreateName ?? DBNull.Value;
+            parameters[8].Value = (object)model.CreateTime ?? DBNull.Value;
+            return DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+        }
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public bool Delete(int ID)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete from GuKeYuYue ");
+            strSql.Append(" where ID=@ID");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@ID", OleDbType.Integer, 4) };
+            parameters[0].Value = ID;
+            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+            return rows > 0;
+        }
+
+        /// <summary>
+        /// 某时间段内的预约,按预约时间排序
+        /// </summary>
+        public DataSet GetList(DateTime start, DateTime end)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * FROM GuKeYuYue ");
+            strSql.Append(" where PaiXuDate between @Start and @End");
+            strSql.Append(" order by PaiXuDate");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@Start", OleDbType.Date),
+                    new OleDbParameter("@End", OleDbType.Date) };
+            parameters[0].Value = start;
+            parameters[1].Value = end;
+            return DbHelperOleDb.Query(strSql.ToString(), parameters);
+        }
+
         #endregion  BasicMethod
     }
 }

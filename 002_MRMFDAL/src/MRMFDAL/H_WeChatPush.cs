@@ -58,6 +58,34 @@ namespace MRMFDAL
             return rows > 0;
         }
 
+        /// <summary>
+        /// 标记为已补发(IsDelete='是')
+        /// </summary>
+        public bool UpdateIsDelete(int ID)
+        {
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@IsDelete", OleDbType.VarChar, 255),
+                    new OleDbParameter("@ID", OleDbType.Integer, 4) };
+            parameters[0].Value = "是";
+            parameters[1].Value = ID;
+            int rows = DbHelperOleDb.ExecuteSql("update H_WeChatPush set IsDelete=@IsDelete where ID=@ID", parameters);
+            return rows > 0;
+        }
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public DataSet GetList(string strWhere)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * FROM H_WeChatPush ");
+            if (strWhere.Trim() != "")
+            {
+                strSql.Append(" where " + strWhere);
+            }
+            return DbHelperOleDb.Query(strSql.ToString());
+        }
+
         #endregion  BasicMethod
     }
 }

@@ -132,6 +132,21 @@ namespace MRMFDAL
             return DbHelperOleDb.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public bool Delete(int ID)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete from Remind ");
+            strSql.Append(" where ID=@ID");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@ID", OleDbType.Integer, 4) };
+            parameters[0].Value = ID;
+            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+            return rows > 0;
+        }
+
         #endregion  BasicMethod
     }
 }

@@ -706,6 +706,35 @@ namespace MRMFDAL
         }
 
         /// <summary>
+        /// 获得一段时间内的单据,最新的在前;key 不为空时只要收银单号、手工单号、卡号、客户姓名或电话含 key 的
+        /// </summary>
+        public DataSet GetList(DateTime start, DateTime end, string key)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append("select * FROM SaleMain ");
+            strSql.Append(" where CreateTime between @Start and @End");
+            OleDbParameter startTime = new OleDbParameter("@Start", OleDbType.Date);
+            startTime.Value = start;
+            OleDbParameter endTime = new OleDbParameter("@End", OleDbType.Date);
+            endTime.Value = end;
+            parameters.Add(startTime);
+            parameters.Add(endTime);
+            if (!string.IsNullOrEmpty(key))
+            {
+                strSql.Append(" and (SaleNum like @SaleNum or SgNum like @SgNum or CardNum like @CardNum or ClientName like @ClientName or ClientTel like @ClientTel)");
+                foreach (string name in new string[] { "@SaleNum", "@SgNum", "@CardNum", "@ClientName", "@ClientTel" })
+                {
+                    OleDbParameter like = new OleDbParameter(name, OleDbType.VarChar, 255);
+                    like.Value = "%" + key + "%";
+                    parameters.Add(like);
+                }
+            }
+            strSql.Append(" order by CreateTime desc");
+            return DbHelperOleDb.Query(strSql.ToString(), parameters.ToArray());
+        }
+
+        /// <summary>
         /// 获得数据列表
         /// </summary>
         public DataSet GetListSecond(string strWhere)

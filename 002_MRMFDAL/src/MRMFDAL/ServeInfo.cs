@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using MRMFDB;
 using System.Collections.Generic;
+using System.Data.OleDb;
 namespace MRMFDAL
 {
     /// <summary>
@@ -716,6 +717,36 @@ namespace MRMFDAL
             }
             return DbHelperOleDb.Query(strSql.ToString());
         }
+        /// <summary>
+        /// 按类别和关键字查服务项目(带类别名称 SortName):sortCode 不为空时只要该类别的,
+        /// key 不为空时只要编号、名称或简拼含 key 的。按 ID 排序
+        /// </summary>
+        public DataSet GetListByView(string sortCode, string key)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append("select ServeInfo.*,SortName from ServeInfo inner join ServeSort  on ServeInfo.serveSort=ServeSort.SortCode where 1=1");
+            if (!string.IsNullOrEmpty(sortCode))
+            {
+                strSql.Append(" and ServeInfo.ServeSort=@ServeSort");
+                OleDbParameter sort = new OleDbParameter("@ServeSort", OleDbType.VarChar, 255);
+                sort.Value = sortCode;
+                parameters.Add(sort);
+            }
+            if (!string.IsNullOrEmpty(key))
+            {
+                strSql.Append(" and (ServeInfo.ServeCode like @ServeCode or ServeInfo.ServeName like @ServeName or ServeInfo.ServeSpell like @ServeSpell)");
+                foreach (string name in new string[] { "@ServeCode", "@ServeName", "@ServeSpell" })
+                {
+                    OleDbParameter like = new OleDbParameter(name, OleDbType.VarChar, 255);
+                    like.Value = "%" + key + "%";
+                    parameters.Add(like);
+                }
+            }
+            strSql.Append(" order by ServeInfo.ID");
+            return DbHelperOleDb.Query(strSql.ToString(), parameters.ToArray());
+        }
+
         /// <summary>
         /// 修改项目名称时连带修改套餐细项、VIP套餐中项目名称信息
         /// </summary>

@@ -69,6 +69,31 @@ namespace MRMFDAL
         }
 
         /// <summary>
+        /// 计次卡快捷消费:增加消费记录,并把该会员卡(按会员ID)的剩余次数减去 cishu、消费次数加上 cishu、
+        /// 记上次消费时间,在一个事务中
+        /// </summary>
+        public int JiCiXiaoFei(MRMFMDL.Shortcut model, int vipID, decimal cishu)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update VipInfo set CardTimes=CardTimes-@Cishu,LastTime=@LastTime,ExpenseTimes=ExpenseTimes+@Cishu2");
+            strSql.Append(" where ID=@ID");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@Cishu", OleDbType.Decimal),
+                    new OleDbParameter("@LastTime", OleDbType.Date),
+                    new OleDbParameter("@Cishu2", OleDbType.Decimal),
+                    new OleDbParameter("@ID", OleDbType.Integer, 4) };
+            parameters[0].Value = cishu;
+            parameters[1].Value = model.XiaoFeiTime;
+            parameters[2].Value = cishu;
+            parameters[3].Value = vipID;
+
+            List<KeyValuePair<string, OleDbParameter[]>> cmdList = new List<KeyValuePair<string, OleDbParameter[]>>();
+            cmdList.Add(new KeyValuePair<string, OleDbParameter[]>(AddSql(), AddParameters(model)));
+            cmdList.Add(new KeyValuePair<string, OleDbParameter[]>(strSql.ToString(), parameters));
+            return DbHelperOleDb.ExecuteOleDbTran(cmdList);
+        }
+
+        /// <summary>
         /// 换卡号:把旧卡号的记录改为新卡号
         /// </summary>
         public bool Update(string oldKaHao, string newKaHao)
@@ -98,6 +123,39 @@ namespace MRMFDAL
             }
             strSql.Append(" " + filedOrder);
             return DbHelperOleDb.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 获得一段时间内某类(0:消费,-1:退款)的快捷记录,最新的在前;
+        /// key 不为空时只要卡号、姓名或电话含 key 的记录
+        /// </summary>
+        public DataSet GetListXiaoFei(DateTime start, DateTime end, string xiaoFeiType, string key)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append("select * FROM Shortcut ");
+            strSql.Append(" where XiaoFeiTime between @Start and @End and XiaoFeiType=@XiaoFeiType");
+            OleDbParameter startTime = new OleDbParameter("@Start", OleDbType.Date);
+            startTime.Value = start;
+            OleDbParameter endTime = new OleDbParameter("@End", OleDbType.Date);
+            endTime.Value = end;
+            OleDbParameter type = new OleDbParameter("@XiaoFeiType", OleDbType.VarChar, 255);
+            type.Value = xiaoFeiType;
+            parameters.Add(startTime);
+            parameters.Add(endTime);
+            parameters.Add(type);
+            if (!string.IsNullOrEmpty(key))
+            {
+                strSql.Append(" and (KaHao like @KaHao or HuiYuanName like @HuiYuanName or HuiYuanPhone like @HuiYuanPhone)");
+                foreach (string name in new string[] { "@KaHao", "@HuiYuanName", "@HuiYuanPhone" })
+                {
+                    OleDbParameter like = new OleDbParameter(name, OleDbType.VarChar, 255);
+                    like.Value = "%" + key + "%";
+                    parameters.Add(like);
+                }
+            }
+            strSql.Append(" order by XiaoFeiTime desc");
+            return DbHelperOleDb.Query(strSql.ToString(), parameters.ToArray());
         }
 
         /// <summary>

@@ -101,6 +101,84 @@ namespace MRMFDAL
             return names.ToString();
         }
 
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add(MRMFMDL.StockInfo model)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("insert into StockInfo(");
+            strSql.Append("GoodsCode,SuppName,GoodsAmount,StorageCode,Note,State)");
+            strSql.Append(" values (");
+            strSql.Append("@GoodsCode,@SuppName,@GoodsAmount,@StorageCode,@Note,@State)");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@GoodsCode", OleDbType.VarChar, 255),
+                    new OleDbParameter("@SuppName", OleDbType.VarChar, 255),
+                    new OleDbParameter("@GoodsAmount", OleDbType.Decimal),
+                    new OleDbParameter("@StorageCode", OleDbType.VarChar, 255),
+                    new OleDbParameter("@Note", OleDbType.VarChar, 255),
+                    new OleDbParameter("@State", OleDbType.VarChar, 255) };
+            parameters[0].Value = (object)model.GoodsCode ?? DBNull.Value;
+            parameters[1].Value = (object)model.SuppName ?? DBNull.Value;
+            parameters[2].Value = (object)model.GoodsAmount ?? DBNull.Value;
+            parameters[3].Value = (object)model.StorageCode ?? DBNull.Value;
+            parameters[4].Value = (object)model.Note ?? DBNull.Value;
+            parameters[5].Value = (object)model.State ?? DBNull.Value;
+            return DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+        }
+
+        /// <summary>
+        /// 得到某商品在某供应商下的库存记录,没有时为null
+        /// </summary>
+        public MRMFMDL.StockInfo GetModel(string goodsCode, string suppCode)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select top 1 * from StockInfo");
+            strSql.Append(" where GoodsCode=@GoodsCode and SuppName=@SuppName");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@GoodsCode", OleDbType.VarChar, 255),
+                    new OleDbParameter("@SuppName", OleDbType.VarChar, 255) };
+            parameters[0].Value = goodsCode;
+            parameters[1].Value = suppCode;
+            DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                return null;
+            }
+            DataRow row = ds.Tables[0].Rows[0];
+            MRMFMDL.StockInfo model = new MRMFMDL.StockInfo();
+            model.ID = Convert.ToInt32(row["ID"]);
+            model.GoodsCode = row["GoodsCode"].ToString();
+            model.SuppName = row["SuppName"].ToString();
+            if (row["GoodsAmount"].ToString() != "")
+            {
+                model.GoodsAmount = Convert.ToDecimal(row["GoodsAmount"]);
+            }
+            model.StorageCode = row["StorageCode"].ToString();
+            model.Note = row["Note"].ToString();
+            model.State = row["State"].ToString();
+            return model;
+        }
+
+        /// <summary>
+        /// 更新一条库存记录的数量,并标为"未上传"
+        /// </summary>
+        public bool UpdateAmount(int ID, decimal amount)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update StockInfo set GoodsAmount=@GoodsAmount,State=@State");
+            strSql.Append(" where ID=@ID");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@GoodsAmount", OleDbType.Decimal),
+                    new OleDbParameter("@State", OleDbType.VarChar, 255),
+                    new OleDbParameter("@ID", OleDbType.Integer, 4) };
+            parameters[0].Value = amount;
+            parameters[1].Value = "未上传";
+            parameters[2].Value = ID;
+            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+            return rows > 0;
+        }
+
         #endregion  BasicMethod
     }
 }

@@ -5,6 +5,7 @@ namespace MRMFDAL
     using System;
     using System.Collections.Generic;
     using System.Data;
+    using System.Data.OleDb;
     using System.Text;
 
     public class VipDuiHuanJiFen
@@ -256,6 +257,35 @@ namespace MRMFDAL
                 strSql.Append(" where " + strWhere);
             }
             return DbHelperOleDb.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 获得一段时间内的积分兑换记录,最新的在前;key 不为空时只要卡号、姓名或电话含 key 的记录
+        /// </summary>
+        public DataSet GetList(DateTime start, DateTime end, string key)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append("select * FROM VipDuiHuanJiFen ");
+            strSql.Append(" where DuiHuanTime between @Start and @End");
+            OleDbParameter startTime = new OleDbParameter("@Start", OleDbType.Date);
+            startTime.Value = start;
+            OleDbParameter endTime = new OleDbParameter("@End", OleDbType.Date);
+            endTime.Value = end;
+            parameters.Add(startTime);
+            parameters.Add(endTime);
+            if (!string.IsNullOrEmpty(key))
+            {
+                strSql.Append(" and (KaHao like @KaHao or VipName like @VipName or VipMobile like @VipMobile)");
+                foreach (string name in new string[] { "@KaHao", "@VipName", "@VipMobile" })
+                {
+                    OleDbParameter like = new OleDbParameter(name, OleDbType.VarChar, 255);
+                    like.Value = "%" + key + "%";
+                    parameters.Add(like);
+                }
+            }
+            strSql.Append(" order by DuiHuanTime desc");
+            return DbHelperOleDb.Query(strSql.ToString(), parameters.ToArray());
         }
     }
 }

@@ -483,6 +483,65 @@ namespace MRMFDAL
             }
         }
 
+        /// <summary>
+        /// 一张退货单的明细(视图V_AddCancel)
+        /// </summary>
+        public DataSet GetListForCancelByNum(string cancelNum)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(" select * ");
+            strSql.Append(" FROM  V_AddCancel ");
+            strSql.Append(" where CancelNum=@CancelNum order by ID");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@CancelNum", OleDbType.VarChar, 255) };
+            parameters[0].Value = cancelNum;
+            return DbHelperOleDb.Query(strSql.ToString(), parameters);
+        }
+
+        /// <summary>
+        /// 某时间段已确认的退货(视图V_AddCancel),商品名称(包含)为空时不限,新的在前
+        /// </summary>
+        public DataSet GetListForCancel(DateTime start, DateTime end, string goodsName)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(" select * ");
+            strSql.Append(" FROM  V_AddCancel ");
+            strSql.Append(" where BCCreateTime between @Start and @End and IsSave=@IsSave");
+            if (!string.IsNullOrEmpty(goodsName))
+            {
+                strSql.Append(" and GoodsName like @GoodsName");
+            }
+            strSql.Append(" order by BCCreateTime desc");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@Start", OleDbType.Date),
+                    new OleDbParameter("@End", OleDbType.Date),
+                    new OleDbParameter("@IsSave", OleDbType.VarChar, 255),
+                    new OleDbParameter("@GoodsName", OleDbType.VarChar, 255) };
+            parameters[0].Value = start;
+            parameters[1].Value = end;
+            parameters[2].Value = "是";
+            parameters[3].Value = "%" + goodsName + "%";
+            if (string.IsNullOrEmpty(goodsName))
+            {
+                return DbHelperOleDb.Query(strSql.ToString(), parameters[0], parameters[1], parameters[2]);
+            }
+            return DbHelperOleDb.Query(strSql.ToString(), parameters);
+        }
+
+        /// <summary>
+        /// 确认一张退货单(IsSave='是')
+        /// </summary>
+        public bool UpdateCancelStateByNum(string cancelNum)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update BuyCancel set IsSave='是' ");
+            strSql.Append(" where CancelNum=@CancelNum");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@CancelNum", OleDbType.VarChar, 255) };
+            parameters[0].Value = cancelNum;
+            return DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters) > 0;
+        }
+
 
     }
 }

@@ -354,5 +354,63 @@ namespace MRMFDAL
                 return false;
             }
         }
+
+        /// <summary>
+        /// 一张采购单的明细,带商品名称(GoodsName)、供应商编码(SuppCode)和名称(SuppName)
+        /// </summary>
+        public DataSet GetListByMainNum(string BuyMainNum)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select B.ID, B.BuyMainNum, B.BuyDetailNum, B.BuyGoodsCode, G.GoodsName, B.BuyAmount, B.GoodsBuyNum, B.BuyPrice, B.BuyDetailMoney, B.GoodsIndate, B.SalePrice, B.SuppName as SuppCode, P.SuppName, B.BuyNote");
+            strSql.Append(" from (BuyDetail B left join GoodsInfo G on G.GoodsCode=B.BuyGoodsCode) left join SuppInfo P on P.SuppCode=B.SuppName");
+            strSql.Append(" where B.BuyMainNum=@BuyMainNum order by B.ID");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@BuyMainNum", OleDbType.VarChar, 255) };
+            parameters[0].Value = BuyMainNum;
+            return DbHelperOleDb.Query(strSql.ToString(), parameters);
+        }
+
+        /// <summary>
+        /// 某商品从某供应商的已保存采购(视图V_BuyMain_Detail_Goods),新的在前
+        /// </summary>
+        public DataSet GetListByGoods(string goodsCode, string suppCode)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * from V_BuyMain_Detail_Goods");
+            strSql.Append(" where GoodsCode=@GoodsCode and SuppCode=@SuppCode order by BuyDate desc");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@GoodsCode", OleDbType.VarChar, 255),
+                    new OleDbParameter("@SuppCode", OleDbType.VarChar, 255) };
+            parameters[0].Value = goodsCode;
+            parameters[1].Value = suppCode;
+            return DbHelperOleDb.Query(strSql.ToString(), parameters);
+        }
+
+        /// <summary>
+        /// 某时间段的采购记录(视图V_BuyMain_Detail_Goods),商品名称(包含)为空时不限,新的在前
+        /// </summary>
+        public DataSet GetListBuyGoods(DateTime start, DateTime end, string goodsName)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * from V_BuyMain_Detail_Goods");
+            strSql.Append(" where BuyDate between @Start and @End");
+            if (!string.IsNullOrEmpty(goodsName))
+            {
+                strSql.Append(" and GoodsName like @GoodsName");
+            }
+            strSql.Append(" order by BuyDate desc");
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@Start", OleDbType.Date),
+                    new OleDbParameter("@End", OleDbType.Date),
+                    new OleDbParameter("@GoodsName", OleDbType.VarChar, 255) };
+            parameters[0].Value = start;
+            parameters[1].Value = end;
+            parameters[2].Value = "%" + goodsName + "%";
+            if (string.IsNullOrEmpty(goodsName))
+            {
+                return DbHelperOleDb.Query(strSql.ToString(), parameters[0], parameters[1]);
+            }
+            return DbHelperOleDb.Query(strSql.ToString(), parameters);
+        }
 	}
 }
