@@ -283,6 +283,18 @@ namespace SeldeNiaPro.Properties {
             }
         }
         
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8085/hy/")]
+        public string DuanXinGateway {
+            get {
+                return ((string)(this["DuanXinGateway"]));
+            }
+            set {
+                this["DuanXinGateway"] = value;
+            }
+        }
+        
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("50")]

@@ -215,7 +215,7 @@ namespace SeldeNiaPro
         {
             if (!string.IsNullOrEmpty(Comment.Kahaomoren) && Comment.Kahaomoren.Contains("加一"))
             {
-                DataTable dt = dalvip.GetList(1, "IsLoss<>'退卡'", "ID").Tables[0];
+                DataTable dt = dalvip.GetList(1, "IsLoss<>'退卡'", "ID desc").Tables[0];
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     string curKah = dt.Rows[0]["CardNum"].ToString();
@@ -224,10 +224,10 @@ namespace SeldeNiaPro
                     int.TryParse(curKah, out intval);
                     if (intval > 0)
                     {
-                        // Takes CardNum from the single row fetched with ID as the order field,
-                        // adds one and pads with zeros back to the same width: "000123" becomes
-                        // "000124", and "0999" becomes "1000". Text that is not a positive integer
-                        // fitting in an int leaves the box as it is.
+                        // Takes CardNum from the newest card (highest ID), adds one and pads with
+                        // zeros back to the same width: "000123" becomes "000124", and "0999"
+                        // becomes "1000". Text that is not a positive integer fitting in an int
+                        // leaves the box as it is.
                         this.TxtCardNum.Text = ((intval + 1).ToString()).PadLeft(firsyLen, '0');
                     }
 

@@ -3,11 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SeldeNiaPro.Base;
 using MRMFDAL;
 using MRMFMDL;
 using MRMFDB;
-using MRMFDB.Core;
 using SaleDetail = MRMFMDL.SaleDetail;
 
 namespace SeldeNiaPro

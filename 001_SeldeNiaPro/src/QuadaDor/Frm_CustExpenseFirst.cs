@@ -14,61 +14,10 @@ namespace SeldeNiaPro
     public partial class Frm_CustExpenseFirst : Form
     {
 
-        #region 1.定义变量
-        ComLib dqlib = new ComLib();
-        MRMFDAL.ServeInfo dalserve = new MRMFDAL.ServeInfo();
-        MRMFDAL.VipInfo dalvip = new MRMFDAL.VipInfo();
-        MRMFDAL.ServeSort dalssort = new MRMFDAL.ServeSort();
-        MRMFDAL.SaleDetail dalsdetail = new MRMFDAL.SaleDetail();
-        MRMFDAL.TimesCard daltimes = new MRMFDAL.TimesCard();
-        MRMFDAL.DiscountCard daldisc = new MRMFDAL.DiscountCard();
-        MRMFDAL.GrantCard dalgrant = new MRMFDAL.GrantCard();
-        public string GetCardType;
-        public string GetPwd;
-        public string getvipname;
-        public string getviptel;
-        public string SerInfo;//存储计次卡 项目
-        public string WaiDianKaDaiMa;
-        /// <summary>
-        /// Card number and sale number of the sale now on screen. They decide whether a card read
-        /// continues that sale or discards it.
-        /// </summary>
-        private string strTmpCardNum;
-        private string strTmpSaleNum;
-        string yue;//存储余额 积分
-        string xiaofei;//存储消费次数
-        string YuENeiRong;
-        string KaMingNeiRong;
-
-        MRMFDAL.VipTcSub dalVipTcSub = new MRMFDAL.VipTcSub();
-        MRMFDAL.PackageCard dalpkgc = new MRMFDAL.PackageCard();
-
-        /// <summary>
-        /// Number of decimal places kept when amounts are rounded; 0 rounds to whole units.
-        /// </summary>
-        int decimal_Point_Astrict = 0;//小数点位数
-
-        string CardType;
-        /// <summary>
-        /// Rebates are percentages of the price: 100 means no discount, and 85 means the customer
-        /// pays 85%.
-        /// </summary>
-        decimal GoodsRebate;//商品折扣
-        decimal ServeRebate;//服务折扣
-        decimal DingJiaRebate;//定价折扣
-        decimal MeiRongRebate;//美容折扣
-        decimal TangRanRebate;//烫染折扣
-        decimal QitaRebate;//其他产品折扣
-        #endregion
-
         /// <summary>
         /// 会员查询
         /// </summary>
         #region  会员查询 GetVipQuery()
-        private Wangluohelper wanghelper;
-        public string rmk = "";
-        public string getwdm = "";
-        bool IsXiaodan = false;
         private void GetVipQuery()
         {
             rmk = "";

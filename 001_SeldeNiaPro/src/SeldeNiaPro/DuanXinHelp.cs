@@ -31,7 +31,7 @@ namespace SeldeNiaPro
             string mobile =shoujihao ;
 
             md5 = MD5Encrypt(md5);
-            string posturl = "http://sms.10690221.com:9011/hy/?uid=" + uid + "&auth=" + md5 + "&mobile=" + mobile + "&msg={0}&expid=0";
+            string posturl = Properties.Settings.Default.DuanXinGateway + "?uid=" + uid + "&auth=" + md5 + "&mobile=" + mobile + "&msg={0}&expid=0";
             System.Text.Encoding encode = System.Text.Encoding.GetEncoding("GBK");
 
             // The text is URL-encoded as GBK before it fills {0}, so the gateway receives GBK
@@ -63,7 +63,7 @@ namespace SeldeNiaPro
             string md5 = account + pwd;
 
             md5 = MD5Encrypt(md5);
-            string posturl = "http://sms.10690221.com:9011/hy/m?uid=" + uid + "&auth=" + md5;
+            string posturl = Properties.Settings.Default.DuanXinGateway + "m?uid=" + uid + "&auth=" + md5;
 
             string result = GetHtmlFromUrl(posturl);
             int ss=0;
@@ -84,7 +84,7 @@ namespace SeldeNiaPro
             string md5 = account + pwd;
 
             md5 = MD5Encrypt(md5);
-            string posturl = "http://sms.10690221.com:9011/hy/m?uid=" + uid + "&auth=" + md5;
+            string posturl = Properties.Settings.Default.DuanXinGateway + "m?uid=" + uid + "&auth=" + md5;
 
             string result = GetHtmlFromUrl(posturl);
             int ss = 0;

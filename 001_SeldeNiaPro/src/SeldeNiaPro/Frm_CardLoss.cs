@@ -6,7 +6,8 @@ using MRMFDB;
 namespace SeldeNiaPro
 {
     /// <summary>
-    /// 会员挂失:按卡号、姓名或电话找出未退卡的会员,把所选会员卡挂失(IsLoss='是',记挂失时间)或解挂(IsLoss='否')
+    /// 会员挂失:按卡号、姓名或电话找出未退卡的会员,把所选会员卡挂失(IsLoss='是',记挂失时间)或解挂(IsLoss='否');
+    /// 网络版先经 Wangluohelper.Gusshivip 在总部挂失/解挂
     /// </summary>
     public partial class Frm_CardLoss : Form
     {
@@ -94,6 +95,16 @@ namespace SeldeNiaPro
             {
                 uf.ShowExclamation("没有查询出该卡号的会员信息 请核实！");
                 return;
+            }
+            //网络版先在总部挂失/解挂,失败则本地不改
+            if (Comment.IsWangluoban)
+            {
+                string message;
+                if (!new Wangluohelper().Gusshivip(cardNum, isLoss == "是", out message))
+                {
+                    MessageBox.Show(message);
+                    return;
+                }
             }
             model.IsLoss = isLoss;
             if (isLoss == "是")

@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using MRMFDALFactory;
 using MRMFDAL;
-using MRMFBLL;
 using MRMFMDL;
 
 namespace SeldeNiaPro

@@ -15,7 +15,7 @@ namespace SeldeNiaPro
 
         private void Frm_DataManager_Load(object sender, EventArgs e)
         {
-            this.txtDbPath.Text = Application.StartupPath + "\\MrmfDB.mdb";
+            this.txtDbPath.Text = System.IO.Path.Combine(Application.StartupPath, "MrmfDB.mdb");
             this.btnBackup.Select();
         }
 

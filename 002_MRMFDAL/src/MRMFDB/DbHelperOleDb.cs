@@ -94,6 +94,11 @@ namespace MRMFDB
         /// </summary>
         public static int ExecuteOleDbTran(List<string> SQLStringList)
         {
+            // 返利语句的生成方法(会员办卡)没有语句时返回 null:没有要执行的,和空列表一样算成功
+            if (SQLStringList == null)
+            {
+                return 1;
+            }
             return ExecuteSqlTran(SQLStringList) >= 0 ? 1 : 0;
         }
 

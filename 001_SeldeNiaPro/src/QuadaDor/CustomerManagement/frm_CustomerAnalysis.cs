@@ -24,7 +24,7 @@ namespace SeldeNiaPro.CustomerManagement
             cmb_ClientClass.SelectedIndex = 0;
             cmb_NonArrivalTime.SelectedIndex = 0;
             // The default range starts 360 days back so the first query covers roughly a year.
-            dtp_Start.Text = DateTime.Now.AddDays(-360).ToString();
+            dtp_Start.Value = DateTime.Now.AddDays(-360);
             // The query runs once on load so the list and count are filled before any filter is
             // touched.
             btn_Query_Click(null, null);

@@ -1,4 +1,4 @@
-namespace SeldeNiaPro
+namespace JsPay.Zhuce
 {
     partial class FrmTishi
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace SeldeNiaPro
+namespace JsPay.Zhuce
 {
     /// <summary>
     /// 注册码即将到期提示;Message 为剩余天数

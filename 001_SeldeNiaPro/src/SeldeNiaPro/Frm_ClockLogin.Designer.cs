@@ -1,0 +1,250 @@
+namespace SeldeNiaPro
+{
+    partial class Frm_ClockLogin
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.btnClock = new System.Windows.Forms.Button();
+            this.txtRemark = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbEmp = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.dgvClock = new System.Windows.Forms.DataGridView();
+            this.ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.EmpCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.EmpName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CheckDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Remark = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslCount = new System.Windows.Forms.ToolStripStatusLabel();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvClock)).BeginInit();
+            this.statusStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel1.Controls.Add(this.btnClose);
+            this.panel1.Controls.Add(this.btnClock);
+            this.panel1.Controls.Add(this.txtRemark);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.cmbEmp);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(624, 52);
+            this.panel1.TabIndex = 0;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.ForeColor = System.Drawing.Color.Red;
+            this.label1.Location = new System.Drawing.Point(8, 16);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(77, 14);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "考勤员工：";
+            // 
+            // cmbEmp
+            // 
+            this.cmbEmp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbEmp.FormattingEnabled = true;
+            this.cmbEmp.Location = new System.Drawing.Point(88, 12);
+            this.cmbEmp.Name = "cmbEmp";
+            this.cmbEmp.Size = new System.Drawing.Size(120, 22);
+            this.cmbEmp.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(220, 16);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(49, 14);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "备注：";
+            // 
+            // txtRemark
+            // 
+            this.txtRemark.Location = new System.Drawing.Point(272, 12);
+            this.txtRemark.MaxLength = 200;
+            this.txtRemark.Name = "txtRemark";
+            this.txtRemark.Size = new System.Drawing.Size(170, 23);
+            this.txtRemark.TabIndex = 3;
+            // 
+            // btnClock
+            // 
+            this.btnClock.Location = new System.Drawing.Point(455, 11);
+            this.btnClock.Name = "btnClock";
+            this.btnClock.Size = new System.Drawing.Size(75, 23);
+            this.btnClock.TabIndex = 4;
+            this.btnClock.Text = "考勤";
+            this.btnClock.UseVisualStyleBackColor = true;
+            this.btnClock.Click += new System.EventHandler(this.btnClock_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(538, 11);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.TabIndex = 5;
+            this.btnClose.Text = "关闭";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // dgvClock
+            // 
+            this.dgvClock.AllowUserToAddRows = false;
+            this.dgvClock.AllowUserToDeleteRows = false;
+            this.dgvClock.AllowUserToResizeRows = false;
+            this.dgvClock.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvClock.BackgroundColor = System.Drawing.Color.WhiteSmoke;
+            this.dgvClock.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.dgvClock.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ID,
+            this.EmpCode,
+            this.EmpName,
+            this.CheckDate,
+            this.Remark});
+            this.dgvClock.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvClock.EnableHeadersVisualStyles = false;
+            this.dgvClock.Location = new System.Drawing.Point(0, 52);
+            this.dgvClock.Name = "dgvClock";
+            this.dgvClock.ReadOnly = true;
+            this.dgvClock.RowHeadersVisible = false;
+            this.dgvClock.RowTemplate.Height = 23;
+            this.dgvClock.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvClock.Size = new System.Drawing.Size(624, 367);
+            this.dgvClock.TabIndex = 1;
+            // 
+            // ID
+            // 
+            this.ID.DataPropertyName = "ID";
+            this.ID.HeaderText = "ID";
+            this.ID.Name = "ID";
+            this.ID.ReadOnly = true;
+            this.ID.Visible = false;
+            // 
+            // EmpCode
+            // 
+            this.EmpCode.DataPropertyName = "EmpCode";
+            this.EmpCode.HeaderText = "员工编号";
+            this.EmpCode.Name = "EmpCode";
+            this.EmpCode.ReadOnly = true;
+            // 
+            // EmpName
+            // 
+            this.EmpName.DataPropertyName = "EmpName";
+            this.EmpName.HeaderText = "员工姓名";
+            this.EmpName.Name = "EmpName";
+            this.EmpName.ReadOnly = true;
+            // 
+            // CheckDate
+            // 
+            this.CheckDate.DataPropertyName = "CheckDate";
+            this.CheckDate.DefaultCellStyle.Format = "yyyy-MM-dd HH:mm:ss";
+            this.CheckDate.HeaderText = "考勤时间";
+            this.CheckDate.Name = "CheckDate";
+            this.CheckDate.ReadOnly = true;
+            // 
+            // Remark
+            // 
+            this.Remark.DataPropertyName = "Remark";
+            this.Remark.HeaderText = "备注";
+            this.Remark.Name = "Remark";
+            this.Remark.ReadOnly = true;
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusLabel1,
+            this.tsslCount});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 419);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(624, 22);
+            this.statusStrip1.TabIndex = 2;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusLabel1
+            // 
+            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
+            this.toolStripStatusLabel1.Size = new System.Drawing.Size(76, 17);
+            this.toolStripStatusLabel1.Text = "  今日考勤：";
+            // 
+            // tsslCount
+            // 
+            this.tsslCount.Name = "tsslCount";
+            this.tsslCount.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
+            this.tsslCount.Size = new System.Drawing.Size(35, 17);
+            this.tsslCount.Text = "0";
+            // 
+            // Frm_ClockLogin
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(624, 441);
+            this.Controls.Add(this.dgvClock);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.statusStrip1);
+            this.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "Frm_ClockLogin";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "员工考勤";
+            this.Load += new System.EventHandler(this.Frm_ClockLogin_Load);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvClock)).EndInit();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbEmp;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txtRemark;
+        private System.Windows.Forms.Button btnClock;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.DataGridView dgvClock;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn EmpCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn EmpName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CheckDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Remark;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private System.Windows.Forms.ToolStripStatusLabel tsslCount;
+    }
+}
