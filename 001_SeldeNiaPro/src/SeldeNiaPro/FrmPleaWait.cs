@@ -33,8 +33,9 @@ namespace SeldeNiaPro
                 }
                 try
                 {
+                    Console.Error.WriteLine("watch: hiding");
                     this.Visible = false;
-                    this.Dispose();
+                    Console.Error.WriteLine("watch: hidden");
                 }
                 catch (Exception)
                 {
