@@ -32,6 +32,8 @@ namespace BackUpServer
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 MaxBufferSize = int.MaxValue,
+                // Exact: listen on 127.0.0.1 itself, not on every address
+                HostNameComparisonMode = HostNameComparisonMode.Exact,
             };
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;

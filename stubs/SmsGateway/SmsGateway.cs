@@ -89,7 +89,11 @@ namespace SmsGateway
                 try { context = listener.GetContext(); }
                 catch (Exception) { return; }
                 try { Answer(context); }
-                catch (Exception ex) { Console.Error.WriteLine(ex); }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex);
+                    try { context.Response.StatusCode = 500; context.Response.Close(); } catch (Exception) { }
+                }
             }
         }
 
@@ -143,6 +147,7 @@ namespace SmsGateway
                 StringBuilder lines = new StringBuilder();
                 foreach (string number in numbers)
                     lines.Append(time).Append('\t').Append(uid).Append('\t').Append(number).Append('\t').Append(Escape(msg)).Append('\n');
+                Directory.CreateDirectory(Folder);
                 File.AppendAllText(LogPath, lines.ToString(), new UTF8Encoding(false));
             }
             return "0";
