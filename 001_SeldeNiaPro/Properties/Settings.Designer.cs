@@ -316,9 +316,9 @@ namespace SeldeNiaPro.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
-        public int Com {
+        public short Com {
             get {
-                return ((int)(this["Com"]));
+                return ((short)(this["Com"]));
             }
         }
         

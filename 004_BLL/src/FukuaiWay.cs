@@ -18,6 +18,14 @@ namespace BLL
             return dal.Add(model);
         }
 
+        /// <summary>
+        /// 得到增加一条数据的SQL语句(不执行),由调用处放进结账的事务里
+        /// </summary>
+        public string Add(Maticsoft.Model.FukuaiWay model)
+        {
+            return dal.AddNo(model);
+        }
+
         #endregion  BasicMethod
     }
 }

@@ -34,9 +34,10 @@ namespace MRMFMDL
         private decimal? _sfdeduct;
         private decimal? _zldeduct;
         private decimal? _xzdeduct;
-        private decimal? _sfdeduct2;
-        private decimal? _zldeduct2;
-        private decimal? _xzdeduct2;
+        private decimal? _totaldeduct;
+        private decimal _sfdeduct2;
+        private decimal _zldeduct2;
+        private decimal _xzdeduct2;
         private int? _iszhidingsf;
         private int? _iszhidingzl;
         private int? _iszhidingxz;
@@ -292,9 +293,18 @@ namespace MRMFMDL
         }
 
         /// <summary>
+        /// 提成合计
+        /// </summary>
+        public decimal? TotalDeduct
+        {
+            get { return this._totaldeduct; }
+            set { this._totaldeduct = value; }
+        }
+
+        /// <summary>
         /// 服务提成2
         /// </summary>
-        public decimal? SfDeduct2
+        public decimal SfDeduct2
         {
             get { return this._sfdeduct2; }
             set { this._sfdeduct2 = value; }
@@ -303,7 +313,7 @@ namespace MRMFMDL
         /// <summary>
         /// 助理提成2
         /// </summary>
-        public decimal? ZlDeduct2
+        public decimal ZlDeduct2
         {
             get { return this._zldeduct2; }
             set { this._zldeduct2 = value; }
@@ -312,7 +322,7 @@ namespace MRMFMDL
         /// <summary>
         /// 洗助提成2
         /// </summary>
-        public decimal? XzDeduct2
+        public decimal XzDeduct2
         {
             get { return this._xzdeduct2; }
             set { this._xzdeduct2 = value; }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SeldeNiaPro.MRMFMDAL;
 namespace SeldeNiaPro
 {
     public partial class Frm_BusinessInfo : Form

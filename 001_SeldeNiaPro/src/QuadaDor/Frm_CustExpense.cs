@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using MRMFDAL;
 using System.Drawing;
@@ -7,13 +6,11 @@ using System.Collections.Generic;
 using System.Text;
 using System.Threading;
 using MRMFMDL;
-using DateManger;
 using System.Data;
 using System.ServiceModel;
-using SeldeNiaPro.CommonLib;
 
 using SeldeNiaPro.Push;
-using System.Net.Sockets;
+using SeldeNiaPro.ReportFile;
 using System.Configuration;
 
 namespace SeldeNiaPro

@@ -819,6 +819,8 @@ namespace SeldeNiaPro
             this.tsslelse,
             this.toolStripStatusLabel8,
             this.tsslTotalPerformance});
+            // Mono lays a StatusStrip's default Table style out one item per row, so the totals sat behind the grid
+            this.statusStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
             this.statusStrip1.Location = new System.Drawing.Point(0, 577);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(953, 22);

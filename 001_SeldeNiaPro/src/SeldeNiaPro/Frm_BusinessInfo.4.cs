@@ -5,7 +5,6 @@ using MRMFDAL;
 using DevExpress.XtraEditors;
 using MRMFMDL;
 using MRMFDB;
-using MRMF.SMS;
 using ICSharpCode.SharpZipLib.Zip;
 namespace SeldeNiaPro
 {

@@ -662,7 +662,8 @@ namespace SeldeNiaPro
             GetEnd = DateTime.Now.ToString("yyyy-MM") + "-" + DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month).ToString() + " 23:59:59";
             // The pickers are set to match the range so a later print shows the same period.
             this.dtp_End.Text = DateTime.Now.ToString("yyyy-MM") + "-" + System.DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month); ;
-            this.dtp_Start.Text = DateTime.Now.ToString("yyyy-MM") + "-1";
+            // "-01": Mono's DateTimePicker reads Text with its custom format yyyy-MM-dd exactly
+            this.dtp_Start.Text = DateTime.Now.ToString("yyyy-MM") + "-01";
             GetBussiness();
 
         }

@@ -2,28 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using System.Web;
-using HPRT.POSPrinter.Unichar;
-using HPRT.POSPrinter.Profile;
-using HPRT.POSPrinter;
-using HPRT.POSPrinter.PosPrinter;
-using HPRT.POSPrinter.POSConnect;
-using MRMFBLL;
 using MRMFDB;
 using MRMFMDL;
-using Member.BLL;
-using ET_BLL;
-using ET_Model;
-using DevExpress.XtraEditors;
-using Com.Alipay;
-using System.ServiceModel;
-using Com.AlibabaUpload;
-using MRMFDAL;
-using System.Drawing.Imaging;
-using System.Web.Script.Serialization;
-using LitJson;
-using System.Management;
-using Utility;
 
 namespace SeldeNiaPro
 {

@@ -8,17 +8,7 @@ using System.Windows.Forms;
 using MRMFDAL;
 using MRMFDB;
 using MRMFMDL;
-using DevExpress.XtraEditors;
 using BLL;
-using System.Data.OleDb;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using Aop.Api;
-using Aop.Api.Response;
-using Aop.Api.Request;
-using Aop.Api.Domain;
-using Aop.Api.Util;
-using Microsoft.Win32;
 
 namespace SeldeNiaPro
 {

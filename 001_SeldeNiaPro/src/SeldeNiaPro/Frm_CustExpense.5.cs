@@ -1,15 +1,3 @@
-using BLL;
-using BLL.Cust;
-using BLL.Item;
-using BLL.Other;
-using BLL.Personnel;
-using BLL.Set;
-using BLL.Stock;
-using MF_Clinet;
-using MFPublic;
-using SeldeNiaPro.Analyse_Subject;
-using SeldeNiaPro.MF_16g_Set.BasicDataFrm;
-using SeldeNiaPro.UCForm;
 using MRMFMDL;
 using System;
 using System.Windows.Forms;

@@ -9,11 +9,8 @@ using System.Windows.Forms;
 using System.Configuration;
 using System.Runtime.InteropServices;
 using MRMFDB;
-using MRMFMDL;
 using MRMFDAL;
 using Maticsoft.DAL;
-using AopSdk;
-using LitJson;
 
 namespace SeldeNiaPro
 {

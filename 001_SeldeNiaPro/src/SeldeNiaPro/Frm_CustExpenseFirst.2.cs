@@ -386,7 +386,7 @@ namespace SeldeNiaPro
                 dgvSaleInfo.AutoGenerateColumns = false;
                 dgvSaleInfo.DataSource = dssd.Tables[0];
                 dgvSaleInfo.ClearSelection();
-                JiBenDataSet bllbase = new JiBenDataSet();
+                MRMFDAL.JiBenDataSet bllbase = new MRMFDAL.JiBenDataSet();
                 DataTable dtbase = bllbase.GetList("").Tables[0];
 
                 // Settings come from the first row of the base table, so that table needs at least

@@ -5,6 +5,7 @@ using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
 using SeldeNiaPro.Properties;
+using SeldeNiaPro.ReportFile;
 using MRMFDAL;
 using MRMFDB;
 using MRMFMDL;
@@ -733,8 +734,8 @@ namespace SeldeNiaPro
 				bool flag2 = Settings.Default.Com > 0;
 				if (flag2)
 				{
-					this.com_rest();
-					this.com_init(Settings.Default.Com, 2400);
+					com_rest();
+					com_init(Settings.Default.Com, 2400);
 				}
 				MRMFDAL.ShopInfo shopInfo = new MRMFDAL.ShopInfo();
 				DataTable dataTable = shopInfo.GetList("").Tables[0];
@@ -854,7 +855,7 @@ namespace SeldeNiaPro
 								// TiShiDuanXinDouble reports it would take two messages, staff can
 								// cancel before anything is settled.
 								string text = this.dataDuanXin.GetDuanXinYangben(DuanxinType.消费, FaCardType.计次卡, this.kaming, this.lblcomm.Text.Trim(), this.getcardnum, "", Comment.Phone, this.nudFact.Value.ToString(), "", this.getvipname);
-								bool flag14 = this.TiShiDuanXinDouble(text);
+								bool flag14 = TiShiDuanXinDouble(text);
 								if (flag14)
 								{
 									DialogResult dialogResult = MessageBox.Show("此短信过长，将分为两条发送给用户，\r\n 要继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

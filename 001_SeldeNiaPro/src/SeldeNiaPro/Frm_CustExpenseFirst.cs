@@ -510,7 +510,7 @@ namespace SeldeNiaPro
         //语音读取
         private void LoadYuYin(object sta)
         {
-            JiBenDataSet xitdal = new JiBenDataSet();
+            MRMFDAL.JiBenDataSet xitdal = new MRMFDAL.JiBenDataSet();
             DataTable xitdt = xitdal.GetList("").Tables[0];
             if (xitdt != null && xitdt.Rows.Count > 0)
             {

@@ -1742,6 +1742,8 @@ namespace SeldeNiaPro
             this.toollblChongZhi,
             this.toolStripStatusLabel6,
             this.tsslelse});
+            // Mono lays a StatusStrip's default Table style out one item per row, so the totals sat behind the grid
+            this.statusStrip1.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
             this.statusStrip1.Location = new Point(0, 545);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new Size(844, 22);

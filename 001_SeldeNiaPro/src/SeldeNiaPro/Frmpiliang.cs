@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using MRMFDAL;
 using MRMFMDL;
-using AopSdk;
 
 using System.IO;
 using NPOI.HSSF.UserModel;
@@ -98,11 +97,11 @@ namespace SeldeNiaPro
         {
             if (row.GetCell(index) == null)
                 return "";
-            else if (row.GetCell(index).CellType == CellType.STRING)
+            else if (row.GetCell(index).CellType == CellType.String)
             {
                 return row.GetCell(index).StringCellValue;
             }
-            else if (row.GetCell(index).CellType == CellType.NUMERIC)
+            else if (row.GetCell(index).CellType == CellType.Numeric)
             {
                 return row.GetCell(index).NumericCellValue.ToString();
             }

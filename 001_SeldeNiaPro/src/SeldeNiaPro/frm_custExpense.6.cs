@@ -1,17 +1,8 @@
-using DevExpress.XtraEditors;
-using SeldeNiaPro.AliInterface;
-using SeldeNiaPro.Comments;
 using MRMFDB;
-using MRMFDB.Comments;
-using MRMFDB.GetSoft;
 using MRMFMDL;
-using MRMFMDL.GetSoft;
 using System;
 using System.Data;
-using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
-using SeldeNiaPro.AijiaxInterface;
-using SeldeNiaPro.AijiaInter;
 
 namespace SeldeNiaPro
 {

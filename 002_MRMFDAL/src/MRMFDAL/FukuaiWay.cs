@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Text;
 using MRMFDB;
 
@@ -44,6 +45,48 @@ namespace MRMFDAL
             parameters[7].Value = (object)model.xingming ?? DBNull.Value;
 
             return DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters) > 0;
+        }
+
+        /// <summary>
+        /// 得到增加一条数据的SQL语句(不执行):结账时调用处把它和消费单据放进同一个事务里执行,
+        /// 所以值写在语句里(文本单引号加倍,金额按数字,时间按 #yyyy-MM-dd HH:mm:ss#)
+        /// </summary>
+        public string AddNo(Maticsoft.Model.FukuaiWay model)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("insert into FukuaiWay(");
+            strSql.Append("Fromnali,Fumoney,Kahao,Phone,Remark,Way,xiaofeitime,xingming)");
+            strSql.Append(" values (");
+            strSql.Append(Text(model.Fromnali) + ",");
+            strSql.Append(Money(model.Fumoney) + ",");
+            strSql.Append(Text(model.Kahao) + ",");
+            strSql.Append(Text(model.Phone) + ",");
+            strSql.Append(Text(model.Remark) + ",");
+            strSql.Append(Text(model.Way) + ",");
+            strSql.Append("#" + model.xiaofeitime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#,");
+            strSql.Append(Text(model.xingming) + ")");
+            return strSql.ToString();
+        }
+
+        /// <summary>
+        /// 文本值:单引号加倍,null 为 NULL
+        /// </summary>
+        private static string Text(string value)
+        {
+            return value == null ? "NULL" : "'" + value.Replace("'", "''") + "'";
+        }
+
+        /// <summary>
+        /// 金额值(模型里是文本):能按当前区域读成数字的写成数字,否则为NULL
+        /// </summary>
+        private static string Money(string value)
+        {
+            decimal d;
+            if (value != null && decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out d))
+            {
+                return d.ToString(CultureInfo.InvariantCulture);
+            }
+            return "NULL";
         }
 
         #endregion  BasicMethod

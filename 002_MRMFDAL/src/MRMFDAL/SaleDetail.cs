@@ -281,6 +281,18 @@ namespace MRMFDAL
         }
 
         /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public bool Delete(int ID)
+        {
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@ID", OleDbType.Integer, 4) };
+            parameters[0].Value = ID;
+            int rows = DbHelperOleDb.ExecuteSql("delete from SaleDetail where ID=@ID", parameters);
+            return rows > 0;
+        }
+
+        /// <summary>
         /// 删除一张消费单的全部明细
         /// </summary>
         public bool DeleteByNum(string saleNum)

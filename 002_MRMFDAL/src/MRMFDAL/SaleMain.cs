@@ -735,6 +735,34 @@ namespace MRMFDAL
         }
 
         /// <summary>
+        /// 外店卡(连锁店的卡)在本店结账的单据(Remark 为"外店卡",WaiDianDaiMa 为卡所属店的代码),一段时间内,最新的在前
+        /// </summary>
+        public DataSet GetListWaiDian(DateTime start, DateTime end)
+        {
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@Start", OleDbType.Date),
+                    new OleDbParameter("@End", OleDbType.Date) };
+            parameters[0].Value = start;
+            parameters[1].Value = end;
+            return DbHelperOleDb.Query("select * FROM SaleMain where Remark='外店卡' and CreateTime between @Start and @End order by CreateTime desc", parameters);
+        }
+
+        /// <summary>
+        /// 网络版:别的店的会员(VipInfo.Dianma 不是本店店码)在本店结账的单据,带会员所属店码 Dianma、店名 Dianming,一段时间内,最新的在前
+        /// </summary>
+        public DataSet GetListWaiDianWlb(DateTime start, DateTime end, string dianma)
+        {
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@Dianma", OleDbType.VarChar, 255),
+                    new OleDbParameter("@Start", OleDbType.Date),
+                    new OleDbParameter("@End", OleDbType.Date) };
+            parameters[0].Value = dianma ?? "";
+            parameters[1].Value = start;
+            parameters[2].Value = end;
+            return DbHelperOleDb.Query("select T0.*,T1.Dianma,T1.Dianming FROM SaleMain T0 INNER JOIN VipInfo T1 ON T0.VipCode = T1.VipCode where T1.Dianma<>@Dianma and T0.CreateTime between @Start and @End order by T0.CreateTime desc", parameters);
+        }
+
+        /// <summary>
         /// 获得数据列表
         /// </summary>
         public DataSet GetListSecond(string strWhere)

@@ -31,6 +31,17 @@ namespace MRMFDAL
         }
 
         /// <summary>
+        /// 一种商品的各条库存(每个供应商一行,取自V_Goods_Stock:SuppCode 是库存记录上的供应商编号,SuppName 是供应商名称)
+        /// </summary>
+        public DataSet GetSuppList(string goodsCode)
+        {
+            OleDbParameter[] parameters = {
+                    new OleDbParameter("@GoodsCode", OleDbType.VarChar, 255) };
+            parameters[0].Value = (object)goodsCode ?? DBNull.Value;
+            return DbHelperOleDb.Query("select * FROM V_Goods_Stock where GoodsCode=@GoodsCode order by ID", parameters);
+        }
+
+        /// <summary>
         /// 得到商品的库存数量(各供应商合计),没有库存记录时为null
         /// </summary>
         public object GetModel(string goodsCode)

@@ -582,6 +582,38 @@ namespace MRMFDAL
 		/// </summary>
 		public int Add(MRMFMDL.VipInfo model, List<MRMFMDL.VipTcSub> listTcSub, bool isWangluoban)
 		{
+			List<KeyValuePair<string, OleDbParameter[]>> cmdList = new List<KeyValuePair<string, OleDbParameter[]>>();
+			cmdList.Add(InsertCommand(model));
+			if (listTcSub != null)
+			{
+				foreach (MRMFMDL.VipTcSub sub in listTcSub)
+				{
+					cmdList.Add(new KeyValuePair<string, OleDbParameter[]>(
+						"insert into VipTcSub(VipCode,PackageNum,ItemsCode,ItemsName,Times,ValidTime,ItemsNote) values (@VipCode,@PackageNum,@ItemsCode,@ItemsName,@Times,@ValidTime,@ItemsNote)",
+						TcSubParameters(sub)));
+				}
+			}
+			return DbHelperOleDb.ExecuteOleDbTran(cmdList);
+		}
+
+		/// <summary>
+		/// 批量导入会员(在一个事务里):全部写入返回true,有一条失败则一条也不写、返回false
+		/// </summary>
+		public bool AddCustomer4puliang(MRMFMDL.VipInfo[] models)
+		{
+			List<KeyValuePair<string, OleDbParameter[]>> cmdList = new List<KeyValuePair<string, OleDbParameter[]>>();
+			foreach (MRMFMDL.VipInfo model in models)
+			{
+				cmdList.Add(InsertCommand(model));
+			}
+			return DbHelperOleDb.ExecuteOleDbTran(cmdList) == 1;
+		}
+
+		/// <summary>
+		/// 增加一个会员的语句和参数
+		/// </summary>
+		private static KeyValuePair<string, OleDbParameter[]> InsertCommand(MRMFMDL.VipInfo model)
+		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("insert into VipInfo(");
 			strSql.Append("VipCode,VipName,VipSpell,VipMobile,VipBirth,BirthNote,Sex,VipNote,CardType,CardName,CardNum,CardPwd,KaType,CreateMoney,CardMoney,CardIntegral,JiFen,CardTimes,ExpenseTimes,ExpenseMoney,ExpenseCycle,LastTime,CardGrant,GrantExpen,TotalGrant,TotalRecharge,ShouldMoney,FactMoney,XianJinMoney,YinLianMoney,QuanMoney,QiTaMoney,DeductEmp,DeductName,DeductScale,Deductmoney,IsShow,IsEnable,IsLoss,LossTime,Remark,Pic_Client,Tuijianman1,Tuijianman2,Tuijianman3,Tuijianman4,Tuijianmanyi,Tuijianmaner,Tuijianmansan,Tuijianmansi,Tuijianmanremark,Koubeibi,TiXFS,TiXTS,YuJLaiD,BeiZ,QiYyxq,Daoqsj,QianK,ZhuanS,Zidongfaduanxin,Zidongfashijian,Dianma,Dianming,Luming,WaiBuKa,CreateID,CreateName,CreateTime)");
@@ -726,19 +758,7 @@ namespace MRMFDAL
 			parameters[66].Value = (object)model.CreateID ?? DBNull.Value;
 			parameters[67].Value = (object)model.CreateName ?? DBNull.Value;
 			parameters[68].Value = (object)model.CreateTime ?? DBNull.Value;
-
-			List<KeyValuePair<string, OleDbParameter[]>> cmdList = new List<KeyValuePair<string, OleDbParameter[]>>();
-			cmdList.Add(new KeyValuePair<string, OleDbParameter[]>(strSql.ToString(), parameters));
-			if (listTcSub != null)
-			{
-				foreach (MRMFMDL.VipTcSub sub in listTcSub)
-				{
-					cmdList.Add(new KeyValuePair<string, OleDbParameter[]>(
-						"insert into VipTcSub(VipCode,PackageNum,ItemsCode,ItemsName,Times,ValidTime,ItemsNote) values (@VipCode,@PackageNum,@ItemsCode,@ItemsName,@Times,@ValidTime,@ItemsNote)",
-						TcSubParameters(sub)));
-				}
-			}
-			return DbHelperOleDb.ExecuteOleDbTran(cmdList);
+			return new KeyValuePair<string, OleDbParameter[]>(strSql.ToString(), parameters);
 		}
 
 		/// <summary>
@@ -1247,6 +1267,57 @@ namespace MRMFDAL
 		public DataSet GetListTcVipSpend(string strWhere)
 		{
 			return GetCustSpendListByView(strWhere);
+		}
+
+		/// <summary>
+		/// 一张消费单的明细(散客小票用):单号、时间、项目(第3列)、数量、单价、应收,及单据的付款;条件如 "SaleNum='…'"
+		/// </summary>
+		public DataSet GetListForCust(string strWhere)
+		{
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("select SaleNum,CreateTime,ItemsName,SaleAmount,SalePrice,SaleMoney,ItemsRebate,ShouldMoney,ItemsNote,AppointName,ZlSerName,");
+			strSql.Append("ClientName,ClientTel,TotalMoney,TotalShould,Rebate,TotalFact,CardPay,CashPay,YinLianMoney,QuanMoney,QiTaMoney,CreateName,SgNum ");
+			strSql.Append("FROM V_VipExpenseInfo ");
+			if (strWhere.Trim() != "")
+			{
+				strSql.Append(" where " + strWhere);
+			}
+			return DbHelperOleDb.Query(strSql.ToString());
+		}
+
+		/// <summary>
+		/// 一张会员消费单的明细(会员小票用):同 GetListForCust,另带卡号、卡类和卡名
+		/// </summary>
+		public DataSet GetListForVipSale(string strWhere)
+		{
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("select SaleNum,CreateTime,ItemsName,SaleAmount,SalePrice,SaleMoney,ItemsRebate,ShouldMoney,ItemsNote,AppointName,ZlSerName,");
+			strSql.Append("ClientName,ClientTel,TotalMoney,TotalShould,Rebate,TotalFact,CardPay,CashPay,YinLianMoney,QuanMoney,QiTaMoney,CreateName,SgNum,");
+			strSql.Append("CardNum,CardType,CardName ");
+			strSql.Append("FROM V_VipExpenseInfo ");
+			if (strWhere.Trim() != "")
+			{
+				strSql.Append(" where " + strWhere);
+			}
+			return DbHelperOleDb.Query(strSql.ToString());
+		}
+
+		/// <summary>
+		/// 消费后设来店提醒:会员设了提醒天数(TiXTS)时,预计来店日期(YuJLaiD)为今天加这些天
+		/// </summary>
+		public bool SetTX(string cardNum)
+		{
+			MRMFMDL.VipInfo model = GetModel(cardNum);
+			if (model == null || model.TiXTS == null || model.TiXTS.Value <= 0)
+			{
+				return false;
+			}
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@YuJLaiD", OleDbType.Date),
+					new OleDbParameter("@CardNum", OleDbType.VarChar, 255) };
+			parameters[0].Value = DateTime.Now.Date.AddDays(model.TiXTS.Value);
+			parameters[1].Value = cardNum;
+			return DbHelperOleDb.ExecuteSql("update VipInfo set YuJLaiD=@YuJLaiD where CardNum=@CardNum", parameters) > 0;
 		}
 
 		#endregion  BasicMethod

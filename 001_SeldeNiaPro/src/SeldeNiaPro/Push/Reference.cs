@@ -302,6 +302,56 @@ namespace SeldeNiaPro.Push
         public string ShouJi { get; set; }
     }
 
+    /// <summary>
+    /// 营业账目推送(店码、云备份密码、接收手机,营业时间段与账目内容)
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "WeChatPushData", Namespace = "http://schemas.datacontract.org/2004/07/WeChatPush")]
+    public partial class WeChatPushData : object
+    {
+        /// <summary>
+        /// 店码
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Codestr { get; set; }
+
+        /// <summary>
+        /// 标题(店名)
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string firstdate { get; set; }
+
+        /// <summary>
+        /// 营业时间段
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string keyword1 { get; set; }
+
+        /// <summary>
+        /// 账目内容
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string keyword2 { get; set; }
+
+        /// <summary>
+        /// 云备份密码
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Pwdstr { get; set; }
+
+        /// <summary>
+        /// 备注(店名)
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string remarkstr { get; set; }
+
+        /// <summary>
+        /// 接收手机
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShouJi { get; set; }
+    }
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName = "Push.IWeChatPush")]
     public interface IWeChatPush
@@ -323,6 +373,9 @@ namespace SeldeNiaPro.Push
 
         [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/IWeChatPush/SendDuanXinTiXingWay", ReplyAction = "http://tempuri.org/IWeChatPush/SendDuanXinTiXingWayResponse")]
         void SendDuanXinTiXingWay(SeldeNiaPro.Push.VipBirthday mes);
+
+        [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/IWeChatPush/SendWeChatPush", ReplyAction = "http://tempuri.org/IWeChatPush/SendWeChatPushResponse")]
+        void SendWeChatPush(SeldeNiaPro.Push.WeChatPushData mes);
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -386,6 +439,11 @@ namespace SeldeNiaPro.Push
         public void SendDuanXinTiXingWay(SeldeNiaPro.Push.VipBirthday mes)
         {
             base.Channel.SendDuanXinTiXingWay(mes);
+        }
+
+        public void SendWeChatPush(SeldeNiaPro.Push.WeChatPushData mes)
+        {
+            base.Channel.SendWeChatPush(mes);
         }
     }
 }
