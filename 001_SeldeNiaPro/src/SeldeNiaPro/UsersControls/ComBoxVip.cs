@@ -169,9 +169,27 @@ namespace SeldeNiaPro.UsersControls
             }
             string kahao = showRows[index]["CardNum"].ToString();
             SettextBox1_text(kahao);
+            YanZheng(kahao);
             if (GetCard != null)
             {
                 GetCard(kahao, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// 要验证密码(YanZMM)且卡设有密码时,让用户输入卡密码:结果在 ComLib.select("正确"/"错误")
+        /// </summary>
+        private void YanZheng(string kahao)
+        {
+            if (!YanZMM)
+            {
+                return;
+            }
+            MRMFDB.ComLib.select = "";
+            MRMFMDL.VipInfo vip = new MRMFDAL.VipInfo().GetModel(kahao);
+            if (vip != null && !string.IsNullOrEmpty(vip.CardPwd))
+            {
+                new Frm_VipCard(kahao, vip.CardPwd).ShowDialog();
             }
         }
 
@@ -212,6 +230,7 @@ namespace SeldeNiaPro.UsersControls
             if (e.KeyCode == Keys.Enter && CardNum() != "")
             {
                 listBox1.Visible = false;
+                YanZheng(CardNum());
                 if (GetCard != null)
                 {
                     GetCard(CardNum(), EventArgs.Empty);
