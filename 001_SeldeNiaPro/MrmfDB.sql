@@ -464,11 +464,13 @@ FROM BuyCancel C LEFT JOIN GoodsInfo G ON G.GoodsCode = C.GoodsCode
 CREATE VIEW V_SaleMain_detail AS
 SELECT M.* FROM SaleMain M;
 
--- V_VipExpenseInfo: sale lines with their header and the member's card type (one row per line).
+-- V_VipExpenseInfo: sale lines with their header and the member's card type (one row per line);
+-- NsgNum is the header's hand number, VipName..LastTime the member's (the business report's grids show them).
 CREATE VIEW V_VipExpenseInfo AS
-SELECT M.ID, M.SaleNum, M.SgNum, M.VipCode, M.CardNum, M.ClientName, M.ClientTel, V.CardType, V.CardName,
+SELECT M.ID, M.SaleNum, M.SgNum, M.SgNum AS NsgNum, M.VipCode, M.CardNum, M.ClientName, M.ClientTel, V.CardType, V.CardName,
+  V.VipName, V.VipMobile, V.ExpenseTimes, V.ExpenseMoney, V.LastTime,
   M.TotalMoney, M.TotalShould, M.Rebate, M.TotalFact, M.CardPay, M.CashPay, M.YinLianMoney, M.QuanMoney, M.QiTaMoney,
-  M.CreateID, M.CreateName, M.CreateTime,
+  M.Danjuremark, M.CreateID, M.CreateName, M.CreateTime,
   D.ItemsCode, D.ItemsName, D.ItemsNote, D.SalePrice, D.SaleAmount, D.SaleMoney, D.ShouldMoney, D.ItemsRebate,
   D.AppointPerson, D.AppointName, D.ZlSer, D.ZlSerName, D.XzCode, D.XzName, D.SfDeduct, D.ZlDeduct, D.XzDeduct
 FROM SaleMain M LEFT JOIN SaleDetail D ON D.SaleNum = M.SaleNum

@@ -291,7 +291,7 @@ namespace SeldeNiaPro
             else {
                 ds = dalVip.GetListTcVipSpend(" CardNum in (select CardNum from VipInfo where CardType='套餐卡') and CreateTime between #" + GetStart + "# and #" + GetEnd + "# and CardNum<>'散客'  order by CreateTime desc ");
             }
-            DataSet dstotalfactke = dalsm.GetList("VipCode in (select VipCode from VipInfo where CardType='套餐卡') and CreateTime between #" + GetStart + "# and #" + GetEnd + "# and CardNum<>'散客'  order by CreateTime desc ");
+            DataSet dstotalfactke = dalsm.GetList((strEmpName != "全部" ? "CreateName='" + strEmpName + "' and " : "") + "VipCode in (select VipCode from VipInfo where CardType='套餐卡') and CreateTime between #" + GetStart + "# and #" + GetEnd + "# and CardNum<>'散客'  order by CreateTime desc ");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 DGVTc.AutoGenerateColumns = false;
@@ -607,7 +607,7 @@ namespace SeldeNiaPro
             string strEmpName = cmbEmpcode.Text.Trim().Replace("'", "''");
             if (strEmpName!= "全部")
             {
-                ds =dalVip.GetListForRechar("CreateName='"+strEmpName+"' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "# and VRQuanMoney <> 0 and VRQuanMoney is not null ", " Order by VRCreateTime desc");
+                ds =dalVip.GetListForRechar("VRCreateName='"+strEmpName+"' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "# and VRQuanMoney <> 0 and VRQuanMoney is not null ", " Order by VRCreateTime desc");
             }
             else
             {
@@ -641,7 +641,7 @@ namespace SeldeNiaPro
             string strEmpName = cmbEmpcode.Text.Trim().Replace("'", "''");
             if (strEmpName!= "全部")
             {
-                ds = dalVip.GetListForRechar("CreateName='"+strEmpName+"' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "# and VRQiTaMoney <> 0 and VRQiTaMoney is not null ", " Order by VRCreateTime desc");
+                ds = dalVip.GetListForRechar("VRCreateName='"+strEmpName+"' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "# and VRQiTaMoney <> 0 and VRQiTaMoney is not null ", " Order by VRCreateTime desc");
             }
             else
             {

@@ -106,8 +106,8 @@ namespace SeldeNiaPro
                 string CreateName = cmbEmpcode.Text.Trim().Replace("'", "''");
                 rechargeMoney = DbHelperOleDb.GetValue("select sum(VRFactMoney) from V_ShowVipRecharge where   VRCreateName='" + CreateName + "' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "# ");
                 rechargeYinLian = DbHelperOleDb.GetValue("select sum(VRYinLianMoney) from V_ShowVipRecharge where VRCreateName='" + CreateName + "' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "#  and VRYinLianMoney <> 0 and VRYinLianMoney is not null ");
-                rechargeQuan = DbHelperOleDb.GetValue("select sum(VRQuanMoney) from V_ShowVipRecharge where  CreateName='" + CreateName + "' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "#  and VRQuanMoney <> 0 and VRQuanMoney is not null");
-                rechargeQiTa = DbHelperOleDb.GetValue("select sum(VRQiTaMoney) from V_ShowVipRecharge where CreateName='" + CreateName + "' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "#  and VRQiTaMoney <> 0 and VRQiTaMoney is not null ");
+                rechargeQuan = DbHelperOleDb.GetValue("select sum(VRQuanMoney) from V_ShowVipRecharge where  VRCreateName='" + CreateName + "' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "#  and VRQuanMoney <> 0 and VRQuanMoney is not null");
+                rechargeQiTa = DbHelperOleDb.GetValue("select sum(VRQiTaMoney) from V_ShowVipRecharge where VRCreateName='" + CreateName + "' and VRCreateTime between #" + GetStart + "# and #" + GetEnd + "#  and VRQiTaMoney <> 0 and VRQiTaMoney is not null ");
 
 
             }
@@ -339,8 +339,8 @@ namespace SeldeNiaPro
                             totalzhichu = totalzhichu + decimal.Parse(dianneizhichu);
                         }
                     }
-                    TotalIncome.Text = (totalshouru - totalzhichu).ToString("0.00");
-                    decimal totalIncome = decimal.Parse(returncard) + decimal.Parse(buygoods) + decimal.Parse(kuaijieTuiKuaiSK) + decimal.Parse(dianneizhichu);
+                    TotalIncome.Text = totalshouru.ToString("0.00");
+                    decimal totalIncome = totalzhichu;
                     TotalExpenditure.Text = totalIncome.ToString("0.00");
                     label6.Text = (decimal.Parse(TotalIncome.Text) - decimal.Parse(TotalExpenditure.Text)).ToString("0.00");
                 }

@@ -213,10 +213,10 @@ namespace SeldeNiaPro
                 {
                     kuaijieTuiKuai = "0";
                 }
-                // The cash-customer refund total takes rows with an empty or null card number. It
-                // is neither staff-filtered nor stripped of the two outside-store items, so it can
-                // differ from the grid's total.
-                System.Data.DataSet dss = shortcutDal.GetListXiaoFei("XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
+                // The cash-customer refund total takes rows with an empty or null card number, for
+                // the chosen staff member. It is not stripped of the two outside-store items, so it
+                // can differ from the grid's total.
+                System.Data.DataSet dss = shortcutDal.GetListXiaoFei((cmbText != "全部" ? "YuanGongName='" + cmbText + "' and " : "") + "XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
                                                      "# and XiaoFeiType='-1' and ( KaHao=''or KaHao is null )   order by XiaoFeiTime desc ", "");
 
                 if (dss.Tables[0].Rows.Count > 0)
@@ -231,8 +231,8 @@ namespace SeldeNiaPro
                     }
                 }
                 // The member refund total takes rows with a card number and excludes the
-                // outside-store items. It is also not staff-filtered.
-                System.Data.DataSet dssv = shortcutDal.GetListXiaoFei("XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
+                // outside-store items. It is filtered by staff like the grid.
+                System.Data.DataSet dssv = shortcutDal.GetListXiaoFei((cmbText != "全部" ? "YuanGongName='" + cmbText + "' and " : "") + "XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
                                                     "# and XiaoFeiType='-1' and KaHao<>''and KaHao is not null  and XiaoFeiXiangMu <>'[外店消费]' and XiaoFeiXiangMu <>'[外店充值]'  order by XiaoFeiTime desc ", "");
                 if (dssv.Tables[0].Rows.Count > 0)
                 {
@@ -447,8 +447,8 @@ namespace SeldeNiaPro
                     kuaijieXiaoFei = "0";
                 }
                 // The cash-customer quick-sale total covers card-less rows over the whole period,
-                // with no staff filter.
-                System.Data.DataSet dss = shortcutDal.GetListXiaoFei("XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
+                // for the chosen staff member.
+                System.Data.DataSet dss = shortcutDal.GetListXiaoFei((cmbText != "全部" ? "YuanGongName='" + cmbText + "' and " : "") + "XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
                                                      "# and XiaoFeiType='0' and ( KaHao=''or KaHao is null )   order by XiaoFeiTime desc ", "");
 
                 if (dss.Tables[0].Rows.Count > 0)
@@ -462,7 +462,7 @@ namespace SeldeNiaPro
                         kuaijiexiaofeiSK = "0";
                     }
                 }
-                System.Data.DataSet dssv = shortcutDal.GetListXiaoFei("XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
+                System.Data.DataSet dssv = shortcutDal.GetListXiaoFei((cmbText != "全部" ? "YuanGongName='" + cmbText + "' and " : "") + "XiaoFeiTime between #" + GetStart + "# and #" + GetEnd +
                                                     "# and XiaoFeiType='0' and KaHao<>''and KaHao is not null  and XiaoFeiXiangMu <>'[外店消费]' and XiaoFeiXiangMu <>'[外店充值]'  order by XiaoFeiTime desc ", "");
                 if (dssv.Tables[0].Rows.Count > 0)
                 {

@@ -830,8 +830,8 @@ namespace SeldeNiaPro
 								return;
 							}
 							Frm_Account frm_Account = new Frm_Account();
-							frm_Account.Sex = this.cbb_Sex_SK.SelectedItem.ToString();
-							frm_Account.ClientClass = this.cbb_ClientClass_SK.SelectedItem.ToString();
+							frm_Account.Sex = this.cbb_Sex.SelectedItem.ToString();
+							frm_Account.ClientClass = this.cbb_ClientClass.SelectedItem.ToString();
 							frm_Account.ShowDialog(this);
 						}
 						else

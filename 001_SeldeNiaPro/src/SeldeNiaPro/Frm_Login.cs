@@ -470,8 +470,8 @@ namespace SeldeNiaPro
 
             if (list == null || !(list.Count > 0))
             {
-                Frmzhuce3 ss = new Frmzhuce3();
-                DialogResult so = ss.ShowDialog();
+                Frmzhuce3 ss1 = new Frmzhuce3();
+                DialogResult so = ss1.ShowDialog();
                 if (so == DialogResult.OK)
                 {
                     list = bll.GetModelList("");

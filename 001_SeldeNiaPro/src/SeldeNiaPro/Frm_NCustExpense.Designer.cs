@@ -61,7 +61,7 @@ namespace SeldeNiaPro
             this.btnquery = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();
             this.dgvSaleInfo = new System.Windows.Forms.DataGridView();
-            this.Column5 = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.Column5 = new SeldeNiaPro.UsersControls.LinkTextColumn();
             this.ItemsName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SaleAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SalePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();

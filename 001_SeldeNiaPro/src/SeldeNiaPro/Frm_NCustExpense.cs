@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using MRMFDAL;
 using MRMFDB;
 using SeldeNiaPro;
+using SeldeNiaPro.ReportFile;
 using System.Threading;
 namespace SeldeNiaPro
 {
@@ -542,7 +543,7 @@ namespace SeldeNiaPro
                         MDL.XiaoFeiDanHao = DateTime.Now.ToString("yyyyMMddhhmmss");
                         MDL.YuanGongID = Frm_MainForm.LoginID;
                         MDL.YuanGongName = Frm_MainForm.LoginName;
-                        MRMFDAL.Shortcut dalcut = new Shortcut();
+                        MRMFDAL.Shortcut dalcut = new MRMFDAL.Shortcut();
                         dalcut.HuiYuanXiaoFei(MDL, CardModal.CardMoney, CardModal.CardNums);
                         return true;
                     }

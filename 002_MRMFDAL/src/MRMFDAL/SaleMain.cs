@@ -748,7 +748,7 @@ namespace MRMFDAL
         }
 
         /// <summary>
-        /// 网络版:别的店的会员(VipInfo.Dianma 不是本店店码)在本店结账的单据,带会员所属店码 Dianma、店名 Dianming,一段时间内,最新的在前
+        /// 网络版:别的店的会员(VipInfo.Dianma 有店码且不是本店店码)在本店结账的单据,带会员所属店码 Dianma、店名 Dianming,一段时间内,最新的在前
         /// </summary>
         public DataSet GetListWaiDianWlb(DateTime start, DateTime end, string dianma)
         {
@@ -759,7 +759,7 @@ namespace MRMFDAL
             parameters[0].Value = dianma ?? "";
             parameters[1].Value = start;
             parameters[2].Value = end;
-            return DbHelperOleDb.Query("select T0.*,T1.Dianma,T1.Dianming FROM SaleMain T0 INNER JOIN VipInfo T1 ON T0.VipCode = T1.VipCode where T1.Dianma<>@Dianma and T0.CreateTime between @Start and @End order by T0.CreateTime desc", parameters);
+            return DbHelperOleDb.Query("select T0.*,T1.Dianma,T1.Dianming FROM SaleMain T0 INNER JOIN VipInfo T1 ON T0.VipCode = T1.VipCode where T1.Dianma<>'' and T1.Dianma<>@Dianma and T0.CreateTime between @Start and @End order by T0.CreateTime desc", parameters);
         }
 
         /// <summary>

@@ -1262,11 +1262,17 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
-		/// 套餐卡会员消费记录(消费单和明细,带会员卡类;条件可带 order by)
+		/// 套餐卡会员消费记录(消费单和明细,带会员卡类,及该项目在会员套餐中的剩余次数 Times、有效期 ValidTime;条件可带 order by)
 		/// </summary>
 		public DataSet GetListTcVipSpend(string strWhere)
 		{
-			return GetCustSpendListByView(strWhere);
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("select * FROM (select E.*, T.Times, T.ValidTime FROM V_VipExpenseInfo E LEFT JOIN VipTcSub T ON T.VipCode = E.VipCode AND T.ItemsCode = E.ItemsCode) AS X ");
+			if (strWhere.Trim() != "")
+			{
+				strSql.Append(" where " + strWhere);
+			}
+			return DbHelperOleDb.Query(strSql.ToString());
 		}
 
 		/// <summary>
