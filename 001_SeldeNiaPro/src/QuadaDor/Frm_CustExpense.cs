@@ -1029,7 +1029,7 @@ namespace SeldeNiaPro
                    if (tmp.Count > 0)
                    {
                        txtSgNum.Text = tmp[0].SgNum;
-                       BindDgv(tmp[0].SaleNum);
+                       BindDgv(txtNum.Text.Trim());
                    }
                }
                else

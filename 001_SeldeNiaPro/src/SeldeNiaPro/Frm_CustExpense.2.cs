@@ -383,6 +383,9 @@ namespace SeldeNiaPro
                         saleDetail2.SuppName = "";
                         saleDetail2 = Return_SaleDetail(dsss, saleDetail2);
                         saleDetail2.SgNum = GetSg;
+                        saleDetail2.zdsf = 0; //指定标识,同开单(GetModel):为空时改数量算提成得空值
+                        saleDetail2.zdzl = 0;
+                        saleDetail2.zdxz = 0;
                         saleDetail2.VipCode = Spell;
                         saleDetail2.SalePrice = decimal.Parse(dsss.Tables[0].Rows[0]["ServePrice"].ToString());
                         // SaleMoney is price × quantity, rounded to decimal_Point_Astrict places.

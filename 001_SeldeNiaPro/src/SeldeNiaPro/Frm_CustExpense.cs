@@ -377,6 +377,9 @@ namespace SeldeNiaPro
             groupBox3.Visible = false;
             checkBox1.Visible = false;
             timer1.Enabled = true;
+            // Mono runs Invoke on the calling thread for a control that has no window yet: the goods tree, on a tab not
+            // shown, gets its window here on this thread, or IntialInfo1 makes it on its own thread and it never shows
+            IntPtr tvGoodsHandle = tvGoods.Handle;
             Thread Td = new Thread(new ThreadStart(IntialInfo1));
             Td.IsBackground = true;
             Td.Start();

@@ -143,7 +143,7 @@ namespace SeldeNiaPro
                         else
                         {
                             sendMDL.FaSongWay = "短信猫发送";
-                            ((Frm_CustExpenseFirst)Owner).dataDuanXin.LianJie(GetVipTel.Trim(), message, sendMDL);
+                            parentfrm.dataDuanXin.LianJie(GetVipTel.Trim(), message, sendMDL);
                         }
                     }
                     this.mdlsdetail = this.dalsdetail.GetModel(int.Parse(snum.Tables[0].Rows[0]["ID"].ToString()));
