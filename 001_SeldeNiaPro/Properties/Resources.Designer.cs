@@ -15,7 +15,12 @@ namespace SeldeNiaPro.Properties {
         ///   空白占位图。
         /// </summary>
         private static global::System.Drawing.Bitmap Blank() {
-            return new global::System.Drawing.Bitmap(16, 16);
+            global::System.Drawing.Bitmap blank = new global::System.Drawing.Bitmap(16, 16);
+            using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(blank))
+            {
+                g.Clear(global::System.Drawing.Color.Gray);
+            }
+            return blank;
         }
         
         internal static global::System.Drawing.Bitmap F1_结账 {
