@@ -55,6 +55,7 @@ namespace SeldeNiaPro
             else
             {
                 GongGongData.SaveAppSettingConfig("消费", "0");
+                CheckState = false;
             }
             GongGongData.XiaoFeiState = checkBox1.Checked;
             if (dgvSaleInfo.Rows.Count == 0)
@@ -425,8 +426,8 @@ namespace SeldeNiaPro
                     tvGoods.Enabled = true;
                     tvServe.Enabled = true; 
                     strTmpSaleNum = txtNum.Text.Trim();
-                    // Lines already saved under the current sale number are deleted, and their
-                    // stock is returned, when the mode switches.
+                    // Lines already saved under the current sale number are deleted when the mode
+                    // switches.
                     clearOtherInfo(strTmpSaleNum);
                     strTmpCardNum = txtcardnum.Text.Trim();
                     dgvSaleInfo.DataSource = null;
@@ -636,8 +637,8 @@ namespace SeldeNiaPro
         /// <param name="strSaleNum"></param>
         private void clearOtherInfo(string strSaleNum)
         {
-            // Only acts when the grid has lines. Stock is put back only for goods lines, and only
-            // after the delete succeeds, so a failed delete leaves the stock unchanged.
+            // Only acts when the grid has lines. Stock is not touched: adding a line never lowered it
+            // (Frm_Account lowers it at checkout), so dropping unbilled lines leaves it as it was.
             if (dgvSaleInfo.Rows.Count > 0)
             {
                 if (dalsdetail.DeleteByNum(strSaleNum))
@@ -646,9 +647,6 @@ namespace SeldeNiaPro
                     {
                         if (dgvSaleInfo.Rows[i].Cells["ItemsNote"].Value.ToString().Trim() == "商品销售")
                         {
-                            // The last argument, 1, is passed to UpdateStockamount for each goods
-                            // line being returned.
-                            UpdateStockamount(dgvSaleInfo.Rows[i].Cells["ItemsCode"].Value.ToString().Trim(),dgvSaleInfo.Rows[i].Cells["SuppName"].Value.ToString().Trim(), dgvSaleInfo.Rows[i].Cells["SaleAmount"].Value.ToString().Trim(), 1);
                         }
                     }
                 }

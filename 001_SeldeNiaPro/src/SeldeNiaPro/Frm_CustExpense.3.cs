@@ -101,6 +101,7 @@ namespace SeldeNiaPro
             sd.SaleAmount = ItemsAmount;
             sd.SaleNum = txtNum.Text.Trim();
             sd.SgNum = txtSgNum.Text.Trim();
+            sd.zdsf = 0; sd.zdzl = 0; sd.zdxz = 0; //指定标识,同开单(GetModel):为空时改数量算提成得空值
             sd = Return_SaleDetail(DSinfo, sd);
             if (rdbSk.Checked)
             {
