@@ -117,7 +117,8 @@ namespace SeldeNiaPro.CustomerManagement
             {
                 dgv_SaleMain.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
-            else
+            // Mono's setter refuses Fill while column 1 is frozen even when Fill is already set
+            else if (dgv_SaleMain.AutoSizeColumnsMode != System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill)
             {
                 dgv_SaleMain.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             }
