@@ -20,6 +20,9 @@ namespace SeldeNiaPro.Tests
             culture.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
             culture.DateTimeFormat.LongTimePattern = "HH:mm:ss";
             System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            // settings a test saved (Properties.Settings.Save) stay in the host's user.config: start from the defaults
+            string userConfig = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+            if (System.IO.File.Exists(userConfig)) System.IO.File.Delete(userConfig);
             Directory.CreateDirectory(Folder);
             Sqlite(File, System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MrmfDB.sql")));
             MRMFDB.DbHelperOleDb.connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + File;

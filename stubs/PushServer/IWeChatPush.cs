@@ -26,6 +26,9 @@ namespace PushServer
 
         [OperationContract(Action = "http://tempuri.org/IWeChatPush/SendDuanXinTiXingWay", ReplyAction = "http://tempuri.org/IWeChatPush/SendDuanXinTiXingWayResponse")]
         void SendDuanXinTiXingWay(VipBirthday mes);
+
+        [OperationContract(Action = "http://tempuri.org/IWeChatPush/SendWeChatPush", ReplyAction = "http://tempuri.org/IWeChatPush/SendWeChatPushResponse")]
+        void SendWeChatPush(WeChatPushData mes);
     }
 
     /// <summary>消费提醒</summary>
@@ -109,6 +112,19 @@ namespace PushServer
     {
         [DataMember] public string Codestr { get; set; }
         [DataMember] public string firstdate { get; set; }
+        [DataMember] public string keyword2 { get; set; }
+        [DataMember] public string Pwdstr { get; set; }
+        [DataMember] public string remarkstr { get; set; }
+        [DataMember] public string ShouJi { get; set; }
+    }
+
+    /// <summary>营业账目推送</summary>
+    [DataContract(Name = "WeChatPushData", Namespace = "http://schemas.datacontract.org/2004/07/WeChatPush")]
+    public class WeChatPushData
+    {
+        [DataMember] public string Codestr { get; set; }
+        [DataMember] public string firstdate { get; set; }
+        [DataMember] public string keyword1 { get; set; }
         [DataMember] public string keyword2 { get; set; }
         [DataMember] public string Pwdstr { get; set; }
         [DataMember] public string remarkstr { get; set; }

@@ -1,9 +1,9 @@
 // Stand-in for the WeChat push service of the program's maker: takes each push the program sends and
 // records it, and nothing more (no WeChat message leaves this machine). pushes.log in its folder
 // (UTF-8) has one line per push: time (yyyy-MM-dd HH:mm:ss) TAB operation (XiaoFPush, JCXFPush,
-// JCCZPush, ChongZPush, TuiKPush, SendDuanXinTiXingWay) then TAB name=value for each field of the
-// message, in the message's field order; an empty value is a null, and backslash, tab, CR and LF in a
-// value are written as \\, \t, \r and \n. Hosted at http://127.0.0.1:PORT/WeChatPush.svc, the address
+// JCCZPush, ChongZPush, TuiKPush, SendDuanXinTiXingWay, SendWeChatPush) then TAB name=value for each
+// field of the message, in the message's field order; an empty value is a null, and backslash, tab, CR
+// and LF in a value are written as \\, \t, \r and \n. Hosted at http://127.0.0.1:PORT/WeChatPush.svc, the address
 // of the program's client endpoint BasicHttpBinding_IWeChatPush.
 // Start: PushServer.exe [port] [folder] (defaults 8084 and ./PushServer-data); it listens on 127.0.0.1
 // only and prints one line "PushServer listening on http://127.0.0.1:PORT/WeChatPush.svc" once it
@@ -40,6 +40,7 @@ namespace PushServer
         public void ChongZPush(ChongZMes mes) { Record("ChongZPush", mes); }
         public void TuiKPush(TuiKMes mes) { Record("TuiKPush", mes); }
         public void SendDuanXinTiXingWay(VipBirthday mes) { Record("SendDuanXinTiXingWay", mes); }
+        public void SendWeChatPush(WeChatPushData mes) { Record("SendWeChatPush", mes); }
 
         private void Record(string operation, object mes)
         {

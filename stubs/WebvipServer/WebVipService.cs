@@ -152,6 +152,22 @@ namespace WebvipServer
             return card != null && Store.Execute("UPDATE VipInfo SET IsLoss = @p0 WHERE ID = @p1", Refunded, card.ID) == 1;
         }
 
+        /// <summary>挂失 (Isgaushi) or 解挂: the card in use is marked lost ('是', with the time) or back in use ('否').</summary>
+        [SoapOperation]
+        public bool VipLoss(string kahao, bool Isgaushi, out string message)
+        {
+            VipInfo card = ActiveCard(kahao);
+            if (card == null)
+            {
+                message = "卡号不存在！";
+                return false;
+            }
+            Store.Execute("UPDATE VipInfo SET IsLoss = @p0, LossTime = @p1 WHERE ID = @p2",
+                Isgaushi ? "是" : "否", Isgaushi ? DateTime.Now : card.LossTime, card.ID);
+            message = Isgaushi ? "挂失成功！" : "解挂成功！";
+            return true;
+        }
+
         /// <summary>Adds (Iszengjia) or takes koubeibi from the card in use; taking more than it has fails.</summary>
         [SoapOperation]
         public bool SetKoubeibi(string kahao, decimal koubeibi, bool Iszengjia, string dianma, string dianming, string yuanyou)

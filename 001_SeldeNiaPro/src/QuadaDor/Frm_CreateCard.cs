@@ -1510,9 +1510,9 @@ namespace SeldeNiaPro
             // emptied.
             if (dss.Tables[0].Rows.Count > 0)
             {
-                cmbName.DataSource = dss.Tables[0];
                 cmbName.DisplayMember = "CardName";
                 cmbName.ValueMember = "CardName";
+                cmbName.DataSource = dss.Tables[0];
             }
             else
             {

@@ -453,7 +453,7 @@ namespace SeldeNiaPro
                             amount = "0";
                         }
                         int amout = Convert.ToInt32(amount) - Convert.ToInt32(GetSaleAmount);
-                        StrList.Add("Insert into GoodsChange (GoodsCode,BuyNum,ChangeNote,ChangeAmount,CurrentAmount,CreateID,CreateName,CreateTime,State) values('" + SqlText(GetItemsCode) + "','" + SqlText(GetStoreCode) + "','商品销售'," + GetSaleAmount + "," + amount + ",'" + Frm_MainForm.LoginID + "','" + Frm_MainForm.LoginName + "','" + DateTime.Now.ToString() + "','未上传')");
+                        StrList.Add("Insert into GoodsChange (GoodsCode,BuyNum,ChangeNote,ChangeAmount,CurrentAmount,CreateID,CreateName,CreateTime,State) values('" + SqlText(GetItemsCode) + "','" + SqlText(GetStoreCode) + "','商品销售'," + GetSaleAmount + "," + amout + ",'" + Frm_MainForm.LoginID + "','" + Frm_MainForm.LoginName + "','" + DateTime.Now.ToString() + "','未上传')");
                         StrList.Add("Update StockInfo set GoodsAmount=" + amout + ",State='未上传' where GoodsCode='" + SqlText(GetItemsCode.Trim()) + "' and SuppName='" + SqlText(GetStoreCode.Trim()) + "'");
                         DataSet posds = dalsdetail.GetList(" ID=" + row["ID"].ToString().Trim() + "");
                         if (row["appointName"].ToString().Trim() != "")
