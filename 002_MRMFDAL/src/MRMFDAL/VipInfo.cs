@@ -610,15 +610,10 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
-		/// 增加一个会员的语句和参数
+		/// 会员表各列的参数,按增加和修改语句的列顺序
 		/// </summary>
-		private static KeyValuePair<string, OleDbParameter[]> InsertCommand(MRMFMDL.VipInfo model)
+		private static List<OleDbParameter> ColumnParameters(MRMFMDL.VipInfo model)
 		{
-			StringBuilder strSql = new StringBuilder();
-			strSql.Append("insert into VipInfo(");
-			strSql.Append("VipCode,VipName,VipSpell,VipMobile,VipBirth,BirthNote,Sex,VipNote,CardType,CardName,CardNum,CardPwd,KaType,CreateMoney,CardMoney,CardIntegral,JiFen,CardTimes,ExpenseTimes,ExpenseMoney,ExpenseCycle,LastTime,CardGrant,GrantExpen,TotalGrant,TotalRecharge,ShouldMoney,FactMoney,XianJinMoney,YinLianMoney,QuanMoney,QiTaMoney,DeductEmp,DeductName,DeductScale,Deductmoney,IsShow,IsEnable,IsLoss,LossTime,Remark,Pic_Client,Tuijianman1,Tuijianman2,Tuijianman3,Tuijianman4,Tuijianmanyi,Tuijianmaner,Tuijianmansan,Tuijianmansi,Tuijianmanremark,Koubeibi,TiXFS,TiXTS,YuJLaiD,BeiZ,QiYyxq,Daoqsj,QianK,ZhuanS,Zidongfaduanxin,Zidongfashijian,Dianma,Dianming,Luming,WaiBuKa,CreateID,CreateName,CreateTime)");
-			strSql.Append(" values (");
-			strSql.Append("@VipCode,@VipName,@VipSpell,@VipMobile,@VipBirth,@BirthNote,@Sex,@VipNote,@CardType,@CardName,@CardNum,@CardPwd,@KaType,@CreateMoney,@CardMoney,@CardIntegral,@JiFen,@CardTimes,@ExpenseTimes,@ExpenseMoney,@ExpenseCycle,@LastTime,@CardGrant,@GrantExpen,@TotalGrant,@TotalRecharge,@ShouldMoney,@FactMoney,@XianJinMoney,@YinLianMoney,@QuanMoney,@QiTaMoney,@DeductEmp,@DeductName,@DeductScale,@Deductmoney,@IsShow,@IsEnable,@IsLoss,@LossTime,@Remark,@Pic_Client,@Tuijianman1,@Tuijianman2,@Tuijianman3,@Tuijianman4,@Tuijianmanyi,@Tuijianmaner,@Tuijianmansan,@Tuijianmansi,@Tuijianmanremark,@Koubeibi,@TiXFS,@TiXTS,@YuJLaiD,@BeiZ,@QiYyxq,@Daoqsj,@QianK,@ZhuanS,@Zidongfaduanxin,@Zidongfashijian,@Dianma,@Dianming,@Luming,@WaiBuKa,@CreateID,@CreateName,@CreateTime)");
 			OleDbParameter[] parameters = {
 			        new OleDbParameter("@VipCode", OleDbType.VarChar, 255),
 			        new OleDbParameter("@VipName", OleDbType.VarChar, 255),
@@ -727,7 +722,7 @@ namespace MRMFDAL
 			parameters[35].Value = (object)model.Deductmoney ?? DBNull.Value;
 			parameters[36].Value = (object)model.IsShow ?? DBNull.Value;
 			parameters[37].Value = (object)model.IsEnable ?? DBNull.Value;
-			parameters[38].Value = (object)model.IsLoss ?? "否";  // 新卡未挂失;条件 IsLoss<>'退卡' 不认 NULL
+			parameters[38].Value = (object)model.IsLoss ?? DBNull.Value;
 			parameters[39].Value = (object)model.LossTime ?? DBNull.Value;
 			parameters[40].Value = (object)model.Remark ?? DBNull.Value;
 			parameters[41].Value = (object)model.Pic_Client ?? DBNull.Value;
@@ -758,7 +753,25 @@ namespace MRMFDAL
 			parameters[66].Value = (object)model.CreateID ?? DBNull.Value;
 			parameters[67].Value = (object)model.CreateName ?? DBNull.Value;
 			parameters[68].Value = (object)model.CreateTime ?? DBNull.Value;
-			return new KeyValuePair<string, OleDbParameter[]>(strSql.ToString(), parameters);
+			return new List<OleDbParameter>(parameters);
+		}
+
+		/// <summary>
+		/// 增加一个会员的语句和参数
+		/// </summary>
+		private static KeyValuePair<string, OleDbParameter[]> InsertCommand(MRMFMDL.VipInfo model)
+		{
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append("insert into VipInfo(");
+			strSql.Append("VipCode,VipName,VipSpell,VipMobile,VipBirth,BirthNote,Sex,VipNote,CardType,CardName,CardNum,CardPwd,KaType,CreateMoney,CardMoney,CardIntegral,JiFen,CardTimes,ExpenseTimes,ExpenseMoney,ExpenseCycle,LastTime,CardGrant,GrantExpen,TotalGrant,TotalRecharge,ShouldMoney,FactMoney,XianJinMoney,YinLianMoney,QuanMoney,QiTaMoney,DeductEmp,DeductName,DeductScale,Deductmoney,IsShow,IsEnable,IsLoss,LossTime,Remark,Pic_Client,Tuijianman1,Tuijianman2,Tuijianman3,Tuijianman4,Tuijianmanyi,Tuijianmaner,Tuijianmansan,Tuijianmansi,Tuijianmanremark,Koubeibi,TiXFS,TiXTS,YuJLaiD,BeiZ,QiYyxq,Daoqsj,QianK,ZhuanS,Zidongfaduanxin,Zidongfashijian,Dianma,Dianming,Luming,WaiBuKa,CreateID,CreateName,CreateTime)");
+			strSql.Append(" values (");
+			strSql.Append("@VipCode,@VipName,@VipSpell,@VipMobile,@VipBirth,@BirthNote,@Sex,@VipNote,@CardType,@CardName,@CardNum,@CardPwd,@KaType,@CreateMoney,@CardMoney,@CardIntegral,@JiFen,@CardTimes,@ExpenseTimes,@ExpenseMoney,@ExpenseCycle,@LastTime,@CardGrant,@GrantExpen,@TotalGrant,@TotalRecharge,@ShouldMoney,@FactMoney,@XianJinMoney,@YinLianMoney,@QuanMoney,@QiTaMoney,@DeductEmp,@DeductName,@DeductScale,@Deductmoney,@IsShow,@IsEnable,@IsLoss,@LossTime,@Remark,@Pic_Client,@Tuijianman1,@Tuijianman2,@Tuijianman3,@Tuijianman4,@Tuijianmanyi,@Tuijianmaner,@Tuijianmansan,@Tuijianmansi,@Tuijianmanremark,@Koubeibi,@TiXFS,@TiXTS,@YuJLaiD,@BeiZ,@QiYyxq,@Daoqsj,@QianK,@ZhuanS,@Zidongfaduanxin,@Zidongfashijian,@Dianma,@Dianming,@Luming,@WaiBuKa,@CreateID,@CreateName,@CreateTime)");
+			List<OleDbParameter> parameters = ColumnParameters(model);
+			if (model.IsLoss == null)
+			{
+				parameters[38].Value = "否";  // 新卡未挂失;条件 IsLoss<>'退卡' 不认 NULL
+			}
+			return new KeyValuePair<string, OleDbParameter[]>(strSql.ToString(), parameters.ToArray());
 		}
 
 		/// <summary>
@@ -794,149 +807,12 @@ namespace MRMFDAL
 			strSql.Append("update VipInfo set ");
 			strSql.Append("VipCode=@VipCode,VipName=@VipName,VipSpell=@VipSpell,VipMobile=@VipMobile,VipBirth=@VipBirth,BirthNote=@BirthNote,Sex=@Sex,VipNote=@VipNote,CardType=@CardType,CardName=@CardName,CardNum=@CardNum,CardPwd=@CardPwd,KaType=@KaType,CreateMoney=@CreateMoney,CardMoney=@CardMoney,CardIntegral=@CardIntegral,JiFen=@JiFen,CardTimes=@CardTimes,ExpenseTimes=@ExpenseTimes,ExpenseMoney=@ExpenseMoney,ExpenseCycle=@ExpenseCycle,LastTime=@LastTime,CardGrant=@CardGrant,GrantExpen=@GrantExpen,TotalGrant=@TotalGrant,TotalRecharge=@TotalRecharge,ShouldMoney=@ShouldMoney,FactMoney=@FactMoney,XianJinMoney=@XianJinMoney,YinLianMoney=@YinLianMoney,QuanMoney=@QuanMoney,QiTaMoney=@QiTaMoney,DeductEmp=@DeductEmp,DeductName=@DeductName,DeductScale=@DeductScale,Deductmoney=@Deductmoney,IsShow=@IsShow,IsEnable=@IsEnable,IsLoss=@IsLoss,LossTime=@LossTime,Remark=@Remark,Pic_Client=@Pic_Client,Tuijianman1=@Tuijianman1,Tuijianman2=@Tuijianman2,Tuijianman3=@Tuijianman3,Tuijianman4=@Tuijianman4,Tuijianmanyi=@Tuijianmanyi,Tuijianmaner=@Tuijianmaner,Tuijianmansan=@Tuijianmansan,Tuijianmansi=@Tuijianmansi,Tuijianmanremark=@Tuijianmanremark,Koubeibi=@Koubeibi,TiXFS=@TiXFS,TiXTS=@TiXTS,YuJLaiD=@YuJLaiD,BeiZ=@BeiZ,QiYyxq=@QiYyxq,Daoqsj=@Daoqsj,QianK=@QianK,ZhuanS=@ZhuanS,Zidongfaduanxin=@Zidongfaduanxin,Zidongfashijian=@Zidongfashijian,Dianma=@Dianma,Dianming=@Dianming,Luming=@Luming,WaiBuKa=@WaiBuKa,CreateID=@CreateID,CreateName=@CreateName,CreateTime=@CreateTime");
 			strSql.Append(" where ID=@ID");
-			OleDbParameter[] parameters = {
-			        new OleDbParameter("@VipCode", OleDbType.VarChar, 255),
-			        new OleDbParameter("@VipName", OleDbType.VarChar, 255),
-			        new OleDbParameter("@VipSpell", OleDbType.VarChar, 255),
-			        new OleDbParameter("@VipMobile", OleDbType.VarChar, 255),
-			        new OleDbParameter("@VipBirth", OleDbType.VarChar, 255),
-			        new OleDbParameter("@BirthNote", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Sex", OleDbType.VarChar, 255),
-			        new OleDbParameter("@VipNote", OleDbType.VarChar),
-			        new OleDbParameter("@CardType", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CardName", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CardNum", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CardPwd", OleDbType.VarChar, 255),
-			        new OleDbParameter("@KaType", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CreateMoney", OleDbType.Decimal),
-			        new OleDbParameter("@CardMoney", OleDbType.Decimal),
-			        new OleDbParameter("@CardIntegral", OleDbType.Decimal),
-			        new OleDbParameter("@JiFen", OleDbType.Integer, 4),
-			        new OleDbParameter("@CardTimes", OleDbType.Decimal),
-			        new OleDbParameter("@ExpenseTimes", OleDbType.Decimal),
-			        new OleDbParameter("@ExpenseMoney", OleDbType.Decimal),
-			        new OleDbParameter("@ExpenseCycle", OleDbType.Decimal),
-			        new OleDbParameter("@LastTime", OleDbType.Date),
-			        new OleDbParameter("@CardGrant", OleDbType.Decimal),
-			        new OleDbParameter("@GrantExpen", OleDbType.Decimal),
-			        new OleDbParameter("@TotalGrant", OleDbType.Decimal),
-			        new OleDbParameter("@TotalRecharge", OleDbType.Decimal),
-			        new OleDbParameter("@ShouldMoney", OleDbType.Decimal),
-			        new OleDbParameter("@FactMoney", OleDbType.Decimal),
-			        new OleDbParameter("@XianJinMoney", OleDbType.Decimal),
-			        new OleDbParameter("@YinLianMoney", OleDbType.Decimal),
-			        new OleDbParameter("@QuanMoney", OleDbType.Decimal),
-			        new OleDbParameter("@QiTaMoney", OleDbType.Decimal),
-			        new OleDbParameter("@DeductEmp", OleDbType.VarChar, 255),
-			        new OleDbParameter("@DeductName", OleDbType.VarChar, 255),
-			        new OleDbParameter("@DeductScale", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Deductmoney", OleDbType.Decimal),
-			        new OleDbParameter("@IsShow", OleDbType.VarChar, 255),
-			        new OleDbParameter("@IsEnable", OleDbType.VarChar, 255),
-			        new OleDbParameter("@IsLoss", OleDbType.VarChar, 255),
-			        new OleDbParameter("@LossTime", OleDbType.Date),
-			        new OleDbParameter("@Remark", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Pic_Client", OleDbType.VarChar),
-			        new OleDbParameter("@Tuijianman1", OleDbType.Integer, 4),
-			        new OleDbParameter("@Tuijianman2", OleDbType.Integer, 4),
-			        new OleDbParameter("@Tuijianman3", OleDbType.Integer, 4),
-			        new OleDbParameter("@Tuijianman4", OleDbType.Integer, 4),
-			        new OleDbParameter("@Tuijianmanyi", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Tuijianmaner", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Tuijianmansan", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Tuijianmansi", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Tuijianmanremark", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Koubeibi", OleDbType.Decimal),
-			        new OleDbParameter("@TiXFS", OleDbType.Integer, 4),
-			        new OleDbParameter("@TiXTS", OleDbType.Integer, 4),
-			        new OleDbParameter("@YuJLaiD", OleDbType.Date),
-			        new OleDbParameter("@BeiZ", OleDbType.VarChar, 255),
-			        new OleDbParameter("@QiYyxq", OleDbType.Integer, 4),
-			        new OleDbParameter("@Daoqsj", OleDbType.Date),
-			        new OleDbParameter("@QianK", OleDbType.Decimal),
-			        new OleDbParameter("@ZhuanS", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Zidongfaduanxin", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Zidongfashijian", OleDbType.Date),
-			        new OleDbParameter("@Dianma", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Dianming", OleDbType.VarChar, 255),
-			        new OleDbParameter("@Luming", OleDbType.VarChar, 255),
-			        new OleDbParameter("@WaiBuKa", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CreateID", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CreateName", OleDbType.VarChar, 255),
-			        new OleDbParameter("@CreateTime", OleDbType.Date),
-			        new OleDbParameter("@ID", OleDbType.Integer, 4) };
-			parameters[0].Value = (object)model.VipCode ?? DBNull.Value;
-			parameters[1].Value = (object)model.VipName ?? DBNull.Value;
-			parameters[2].Value = (object)model.VipSpell ?? DBNull.Value;
-			parameters[3].Value = (object)model.VipMobile ?? DBNull.Value;
-			parameters[4].Value = (object)model.VipBirth ?? DBNull.Value;
-			parameters[5].Value = (object)model.BirthNote ?? DBNull.Value;
-			parameters[6].Value = (object)model.Sex ?? DBNull.Value;
-			parameters[7].Value = (object)model.VipNote ?? DBNull.Value;
-			parameters[8].Value = (object)model.CardType ?? DBNull.Value;
-			parameters[9].Value = (object)model.CardName ?? DBNull.Value;
-			parameters[10].Value = (object)model.CardNum ?? DBNull.Value;
-			parameters[11].Value = (object)model.CardPwd ?? DBNull.Value;
-			parameters[12].Value = (object)model.KaType ?? DBNull.Value;
-			parameters[13].Value = (object)model.CreateMoney ?? DBNull.Value;
-			parameters[14].Value = (object)model.CardMoney ?? DBNull.Value;
-			parameters[15].Value = (object)model.CardIntegral ?? DBNull.Value;
-			parameters[16].Value = (object)model.JiFen ?? DBNull.Value;
-			parameters[17].Value = (object)model.CardTimes ?? DBNull.Value;
-			parameters[18].Value = (object)model.ExpenseTimes ?? DBNull.Value;
-			parameters[19].Value = (object)model.ExpenseMoney ?? DBNull.Value;
-			parameters[20].Value = (object)model.ExpenseCycle ?? DBNull.Value;
-			parameters[21].Value = (object)model.LastTime ?? DBNull.Value;
-			parameters[22].Value = (object)model.CardGrant ?? DBNull.Value;
-			parameters[23].Value = (object)model.GrantExpen ?? DBNull.Value;
-			parameters[24].Value = (object)model.TotalGrant ?? DBNull.Value;
-			parameters[25].Value = (object)model.TotalRecharge ?? DBNull.Value;
-			parameters[26].Value = (object)model.ShouldMoney ?? DBNull.Value;
-			parameters[27].Value = (object)model.FactMoney ?? DBNull.Value;
-			parameters[28].Value = (object)model.XianJinMoney ?? DBNull.Value;
-			parameters[29].Value = (object)model.YinLianMoney ?? DBNull.Value;
-			parameters[30].Value = (object)model.QuanMoney ?? DBNull.Value;
-			parameters[31].Value = (object)model.QiTaMoney ?? DBNull.Value;
-			parameters[32].Value = (object)model.DeductEmp ?? DBNull.Value;
-			parameters[33].Value = (object)model.DeductName ?? DBNull.Value;
-			parameters[34].Value = (object)model.DeductScale ?? DBNull.Value;
-			parameters[35].Value = (object)model.Deductmoney ?? DBNull.Value;
-			parameters[36].Value = (object)model.IsShow ?? DBNull.Value;
-			parameters[37].Value = (object)model.IsEnable ?? DBNull.Value;
-			parameters[38].Value = (object)model.IsLoss ?? DBNull.Value;
-			parameters[39].Value = (object)model.LossTime ?? DBNull.Value;
-			parameters[40].Value = (object)model.Remark ?? DBNull.Value;
-			parameters[41].Value = (object)model.Pic_Client ?? DBNull.Value;
-			parameters[42].Value = (object)model.Tuijianman1 ?? DBNull.Value;
-			parameters[43].Value = (object)model.Tuijianman2 ?? DBNull.Value;
-			parameters[44].Value = (object)model.Tuijianman3 ?? DBNull.Value;
-			parameters[45].Value = (object)model.Tuijianman4 ?? DBNull.Value;
-			parameters[46].Value = (object)model.Tuijianmanyi ?? DBNull.Value;
-			parameters[47].Value = (object)model.Tuijianmaner ?? DBNull.Value;
-			parameters[48].Value = (object)model.Tuijianmansan ?? DBNull.Value;
-			parameters[49].Value = (object)model.Tuijianmansi ?? DBNull.Value;
-			parameters[50].Value = (object)model.Tuijianmanremark ?? DBNull.Value;
-			parameters[51].Value = (object)model.Koubeibi ?? DBNull.Value;
-			parameters[52].Value = (object)model.TiXFS ?? DBNull.Value;
-			parameters[53].Value = (object)model.TiXTS ?? DBNull.Value;
-			parameters[54].Value = (object)model.YuJLaiD ?? DBNull.Value;
-			parameters[55].Value = (object)model.BeiZ ?? DBNull.Value;
-			parameters[56].Value = (object)model.QiYyxq ?? DBNull.Value;
-			parameters[57].Value = (object)model.Daoqsj ?? DBNull.Value;
-			parameters[58].Value = (object)model.QianK ?? DBNull.Value;
-			parameters[59].Value = (object)model.ZhuanS ?? DBNull.Value;
-			parameters[60].Value = (object)model.Zidongfaduanxin ?? DBNull.Value;
-			parameters[61].Value = (object)model.Zidongfashijian ?? DBNull.Value;
-			parameters[62].Value = (object)model.Dianma ?? DBNull.Value;
-			parameters[63].Value = (object)model.Dianming ?? DBNull.Value;
-			parameters[64].Value = (object)model.Luming ?? DBNull.Value;
-			parameters[65].Value = (object)model.WaiBuKa ?? DBNull.Value;
-			parameters[66].Value = (object)model.CreateID ?? DBNull.Value;
-			parameters[67].Value = (object)model.CreateName ?? DBNull.Value;
-			parameters[68].Value = (object)model.CreateTime ?? DBNull.Value;
-			parameters[69].Value = model.ID;
+			List<OleDbParameter> parameters = ColumnParameters(model);
+			OleDbParameter id = new OleDbParameter("@ID", OleDbType.Integer, 4);
+			id.Value = model.ID;
+			parameters.Add(id);
 
-			int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+			int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			return rows > 0;
 		}
 
