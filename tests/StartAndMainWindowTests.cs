@@ -208,6 +208,38 @@ namespace SeldeNiaPro.Tests
         }
 
         [Fact]
+        public void Staff_checkout_adds_a_count_cards_service_and_drops_it_for_another_card_or_a_walk_in()
+        {
+            db.Sql("insert into ServeInfo(ServeSort, ServeCode, ServeName, ServePrice, SfDeduct, ZlDeduct) values ('FWLB001', 'FW001', '剪发', 30, 5, 2);" +
+                   "insert into TimesCard(CardName, CreateMoney, ServeInfo, UseTimes) values ('十次卡', 300, '剪发', 10);" +
+                   "insert into VipInfo(VipCode, VipName, VipMobile, CardType, CardNum, CardName, CardPwd, KaType, CardTimes, IsShow, IsLoss) values " +
+                   "('HY002', '王五', '13800000002', '计次卡', '2001', '十次卡', '', '磁条卡', 3, '否', '否'), ('HY003', '赵六', '13800000003', '计次卡', '2002', '十次卡', '', '磁条卡', 5, '否', '否');");
+            using (var form = Ui.Open(new FrmZhiyuanjiezhang()))   // as FrmRellMain.button3_Click creates it
+            using (var dialogs = new Dialogs())
+            {
+                Ui.Get<RadioButton>(form, "rbtnVip").Checked = true;
+                Ui.Get<TextBox>(form, "txtcardnum").Text = "9999";
+                Ui.Click(form, "btnNumQury_Click");
+                Assert.Equal("此会员卡号信息不存在  请核实！", dialogs.Seen.Single());
+
+                Ui.Get<TextBox>(form, "txtcardnum").Text = "2001";
+                Ui.Click(form, "btnNumQury_Click");
+                Assert.Equal("王五|3", Ui.Get<Control>(form, "txtvipname").Text + "|" + Ui.Get<Control>(form, "lblcomm").Text);
+                Assert.Equal("2001|HY002|剪发|30|30|100|服务开单", db.Sql("select CardNum, VipCode, ItemsName, SaleMoney, ShouldMoney, ItemsRebate, ItemsNote from SaleDetail;"));
+
+                // the search box finds the other member by phone and queries that card instead
+                Ui.Get<TextBox>(form, "txtTiaojian").Text = "13800000003";
+                Ui.Click(form, "button6_Click");
+                Assert.Equal("2002|HY003|剪发", db.Sql("select CardNum, VipCode, ItemsName from SaleDetail;"));
+                Assert.Equal(1, Ui.Get<DataGridView>(form, "dgvSaleInfo").Rows.Count);
+
+                Ui.Get<RadioButton>(form, "rdbSk").Checked = true;
+                Assert.Equal("0", db.Sql("select count(*) from SaleDetail;"));
+                Assert.Single(dialogs.Seen);
+            }
+        }
+
+        [Fact]
         public void Quick_checkout_of_a_walk_in_asks_for_an_amount_and_records_the_sale()
         {
             var main = OpenMainWindow("001", "管理员");

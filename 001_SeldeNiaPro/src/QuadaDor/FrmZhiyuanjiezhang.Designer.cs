@@ -55,6 +55,12 @@ namespace SeldeNiaPro
             this.SaleMoney = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ShouldMoney = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column5 = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.SalePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.itemRebate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ItemsNote = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ItemsCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SuppName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.button9 = new System.Windows.Forms.Button();
             this.button10 = new System.Windows.Forms.Button();
             this.rbtnVip = new System.Windows.Forms.RadioButton();
@@ -219,10 +225,16 @@ namespace SeldeNiaPro
             this.dgvSaleInfo.BackgroundColor = System.Drawing.Color.WhiteSmoke;
             this.dgvSaleInfo.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ItemsName,
+            this.SalePrice,
             this.SaleAmount,
+            this.ID,
             this.SaleMoney,
+            this.itemRebate,
             this.ShouldMoney,
-            this.Column5});
+            this.Column5,
+            this.ItemsNote,
+            this.ItemsCode,
+            this.SuppName});
             this.dgvSaleInfo.EnableHeadersVisualStyles = false;
             this.dgvSaleInfo.Location = new System.Drawing.Point(5, 191);
             this.dgvSaleInfo.Name = "dgvSaleInfo";
@@ -268,6 +280,48 @@ namespace SeldeNiaPro
             this.Column5.Name = "Column5";
             this.Column5.Text = "删除";
             this.Column5.UseColumnTextForLinkValue = true;
+            // 
+            // SalePrice
+            // 
+            this.SalePrice.DataPropertyName = "SalePrice";
+            this.SalePrice.HeaderText = "单价";
+            this.SalePrice.Name = "SalePrice";
+            this.SalePrice.Visible = false;
+            // 
+            // ID
+            // 
+            this.ID.DataPropertyName = "ID";
+            this.ID.HeaderText = "ID";
+            this.ID.Name = "ID";
+            this.ID.Visible = false;
+            // 
+            // itemRebate
+            // 
+            this.itemRebate.DataPropertyName = "ItemsRebate";
+            this.itemRebate.HeaderText = "折扣";
+            this.itemRebate.Name = "itemRebate";
+            this.itemRebate.Visible = false;
+            // 
+            // ItemsNote
+            // 
+            this.ItemsNote.DataPropertyName = "ItemsNote";
+            this.ItemsNote.HeaderText = "类型";
+            this.ItemsNote.Name = "ItemsNote";
+            this.ItemsNote.Visible = false;
+            // 
+            // ItemsCode
+            // 
+            this.ItemsCode.DataPropertyName = "ItemsCode";
+            this.ItemsCode.HeaderText = "项目代码";
+            this.ItemsCode.Name = "ItemsCode";
+            this.ItemsCode.Visible = false;
+            // 
+            // SuppName
+            // 
+            this.SuppName.DataPropertyName = "SuppName";
+            this.SuppName.HeaderText = "供应商";
+            this.SuppName.Name = "SuppName";
+            this.SuppName.Visible = false;
             // 
             // button9
             // 
@@ -647,6 +701,12 @@ namespace SeldeNiaPro
         private DataGridViewTextBoxColumn SaleMoney;
         private DataGridViewTextBoxColumn ShouldMoney;
         private DataGridViewLinkColumn Column5;
+        private DataGridViewTextBoxColumn SalePrice;
+        private DataGridViewTextBoxColumn ID;
+        private DataGridViewTextBoxColumn itemRebate;
+        private DataGridViewTextBoxColumn ItemsNote;
+        private DataGridViewTextBoxColumn ItemsCode;
+        private DataGridViewTextBoxColumn SuppName;
         private Button button8;
         private Button button11;
         private Button button9;

@@ -787,6 +787,7 @@ namespace SeldeNiaPro
                         mdlsdetail.VipCode = Spell;
                         mdlsdetail.SalePrice = decimal.Parse(dsguad.Tables[0].Rows[0]["ServePrice"].ToString());
                         mdlsdetail.SaleMoney = decimal.Round(decimal.Parse(mdlsdetail.SalePrice.ToString()) * decimal.Parse(mdlsdetail.SaleAmount.ToString()), 1);
+                        mdlsdetail.ShouldMoney = mdlsdetail.SaleMoney;
                         mdlsdetail.ItemsNote = "服务开单";
                         //此卡是否有自动项目未增加 如未增加将之前缓存的消费内容清除
                         if (!strTmpCardNum.Equals(txtcardnum.Text.Trim()))

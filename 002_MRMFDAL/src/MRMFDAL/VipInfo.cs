@@ -77,19 +77,20 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
-		/// 按姓名或姓名首字母模糊查找未退卡的会员
+		/// 按卡号、姓名、姓名首字母或电话模糊查找未退卡的会员(网络版的查找也查这几项)
 		/// </summary>
-		public List<MRMFMDL.VipInfo> GetModals4Mohusel(string nameOrSpell)
+		public List<MRMFMDL.VipInfo> GetModals4Mohusel(string tiaojian)
 		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("select * from VipInfo ");
-			strSql.Append(" where (VipName like @VipName or VipSpell like @VipSpell) and IsLoss<>'退卡'");
+			strSql.Append(" where (CardNum like @tiaojian or VipName like @tiaojian or VipSpell like @tiaojian or VipMobile like @tiaojian) and IsLoss<>'退卡'");
 			strSql.Append(" order by ID");
-			OleDbParameter[] parameters = {
-					new OleDbParameter("@VipName", OleDbType.VarChar, 255),
-					new OleDbParameter("@VipSpell", OleDbType.VarChar, 255) };
-			parameters[0].Value = "%" + nameOrSpell + "%";
-			parameters[1].Value = "%" + nameOrSpell + "%";
+			OleDbParameter[] parameters = new OleDbParameter[4];
+			for (int i = 0; i < parameters.Length; i++)
+			{
+				parameters[i] = new OleDbParameter("@tiaojian", OleDbType.VarChar, 255);
+				parameters[i].Value = "%" + tiaojian + "%";
+			}
 			DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
 			List<MRMFMDL.VipInfo> list = new List<MRMFMDL.VipInfo>();
 			foreach (DataRow row in ds.Tables[0].Rows)
