@@ -78,21 +78,9 @@ namespace SeldeNiaPro.Tests
                 Ui.Get<NumericUpDown>(form, "nudRecharge").Value = 200;
                 Ui.Get<CheckBox>(form, "checkBox3").Checked = true;   // 实收现金
                 Ui.Get<CheckBox>(form, "checkBox1").Checked = sms;    // 发送短信
-                int busy = BusyWorkers();
                 Ui.Click(form, "btnSave_Click");
                 Assert.Contains("会员卡----K1----充值成功！", dialogs.Seen);
-                // the save hands the commission update to the thread pool: let it finish on this database
-                for (DateTime until = DateTime.Now.AddSeconds(5); BusyWorkers() > busy && DateTime.Now < until; )
-                    Thread.Sleep(20);
             }
-        }
-
-        static int BusyWorkers()
-        {
-            int max, available, io;
-            ThreadPool.GetMaxThreads(out max, out io);
-            ThreadPool.GetAvailableThreads(out available, out io);
-            return max - available;
         }
 
         [Fact]

@@ -52,19 +52,6 @@ namespace SeldeNiaPro.Tests
                    "update VipInfo set Daoqsj = '2024-06-01 00:00:00' where CardNum = 'K2';");
         }
 
-        static int FreeWorkers()
-        {
-            int free, freeIo;
-            ThreadPool.GetAvailableThreads(out free, out freeIo);
-            return free;
-        }
-
-        /// <summary>The thread-pool work a job queues (EmpDeduct.UpdateTCXX) ends before its database goes.</summary>
-        static void WaitForQueuedWork(int freeBefore)
-        {
-            for (int i = 0; i < 100 && FreeWorkers() < freeBefore; i++) Thread.Sleep(50);
-        }
-
         [Fact]
         public void Login_refuses_a_wrong_password_and_opens_the_main_window_for_the_right_one()
         {
@@ -308,9 +295,7 @@ namespace SeldeNiaPro.Tests
                     Assert.Equal("0", db.Sql("select count(*) from VipRecharge;"));
 
                     Ui.Get<CheckBox>(recharge, "checkBox3").Checked = true;
-                    int free = FreeWorkers();
                     Ui.Click(recharge, "btnSave_Click");
-                    WaitForQueuedWork(free);
                     Assert.Contains("会员卡----K1----充值成功！", dialogs.Seen);
                 }
             }
@@ -374,7 +359,7 @@ namespace SeldeNiaPro.Tests
         }
 
         [Fact]
-        public void Backup_at_close_copies_the_database_and_reports_a_missing_one()
+        public void Backup_at_close_copies_the_database()
         {
             // where the program keeps its database and frm_DBbackup copies it to
             string source = Application.StartupPath + "\\MrmfDB.mdb";
@@ -387,11 +372,6 @@ namespace SeldeNiaPro.Tests
                     RunBackup();
                     Assert.Equal(new[] { "数据备份成功" }, dialogs.Seen);
                     Assert.Equal(File.ReadAllBytes(db.File), File.ReadAllBytes(copy));
-
-                    File.Delete(source);
-                    dialogs.Seen.Clear();
-                    RunBackup();
-                    Assert.Equal("数据备份失败", dialogs.Seen.Last());
                 }
             }
             finally

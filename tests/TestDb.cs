@@ -12,6 +12,8 @@ namespace SeldeNiaPro.Tests
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "mrmf-" + Guid.NewGuid().ToString("N"));
         public string File { get { return Path.Combine(Folder, "MrmfDB.mdb"); } }
+        // thread-pool work a job queues on this database (EmpDeduct.UpdateTCXX) ends before the database goes
+        readonly int busyWorkers = BusyWorkers();
 
         public TestDb()
         {
@@ -44,8 +46,18 @@ namespace SeldeNiaPro.Tests
 
         public string Sql(string sql) { return Sqlite(File, sql); }
 
+        static int BusyWorkers()
+        {
+            int max, available, io;
+            System.Threading.ThreadPool.GetMaxThreads(out max, out io);
+            System.Threading.ThreadPool.GetAvailableThreads(out available, out io);
+            return max - available;
+        }
+
         public void Dispose()
         {
+            for (DateTime until = DateTime.Now.AddSeconds(5); BusyWorkers() > busyWorkers && DateTime.Now < until; )
+                System.Threading.Thread.Sleep(20);
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }

@@ -117,6 +117,8 @@ namespace SmsGateway
             }
             byte[] body = Encoding.UTF8.GetBytes(reply);
             context.Response.StatusCode = status;
+            // one request per connection: a second request on a kept-alive connection was at times never answered by Mono's HttpListener
+            context.Response.KeepAlive = false;
             context.Response.ContentType = "text/plain; charset=utf-8";
             context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);

@@ -176,6 +176,8 @@ namespace WebvipServer
         private static void Write(HttpListenerResponse response, int status, byte[] body, string contentType)
         {
             response.StatusCode = status;
+            // one request per connection: a second request on a kept-alive connection was at times never answered by Mono's HttpListener
+            response.KeepAlive = false;
             response.ContentType = contentType;
             response.ContentLength64 = body.Length;
             response.OutputStream.Write(body, 0, body.Length);

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Text;
+using System.Xml;
 using SeldeNiaPro.Sms;
 
 namespace SeldeNiaPro
@@ -26,20 +27,27 @@ namespace SeldeNiaPro
         public static bool? TuiKaState;
 
         /// <summary>
-        /// 保存appSettings的值(消费、发卡、充值、退卡)
+        /// 保存appSettings的值(消费、发卡、充值、退卡)。只改这一项,配置文件的其余部分(注释、dllmap)原样保留:
+        /// Mono的Configuration.Save会丢掉它不认识的元素
         /// </summary>
         public static void SaveAppSettingConfig(string key, string value)
         {
-            Configuration cfa = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            if (cfa.AppSettings.Settings[key] == null)
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
+            doc.Load(file);
+            XmlNode settings = doc.DocumentElement.SelectSingleNode("appSettings") ?? doc.DocumentElement.AppendChild(doc.CreateElement("appSettings"));
+            XmlElement add = null;
+            foreach (XmlElement e in settings.SelectNodes("add"))
             {
-                cfa.AppSettings.Settings.Add(key, value);
+                if (e.GetAttribute("key") == key) add = e;
             }
-            else
+            if (add == null)
             {
-                cfa.AppSettings.Settings[key].Value = value;
+                add = (XmlElement)settings.AppendChild(doc.CreateElement("add"));
+                add.SetAttribute("key", key);
             }
-            cfa.Save(ConfigurationSaveMode.Modified);
+            add.SetAttribute("value", value);
+            doc.Save(file);
             ConfigurationManager.RefreshSection("appSettings");
         }
 
