@@ -33,6 +33,13 @@ namespace SeldeNiaPro.Tests
             Settings[setting] = value;
         }
 
+        public ServerTests()
+        {
+            // an idle connection closes at once, so none serves a second request: Mono's HttpListener, under the WCF stand-ins too, at
+            // times never answered one on a kept-alive connection
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 1;
+        }
+
         public void Dispose()
         {
             foreach (var s in savedSettings) Settings[s.Key] = s.Value;
